@@ -1,0 +1,10 @@
+namespace Gurobi
+{
+    public abstract class GRBExpr
+    {
+        protected
+        GRBExpr()
+        {
+        }
+     }
+}
