@@ -780,6 +780,20 @@ namespace Gurobi
             Dummy
         }
 
+        internal enum Char_Attr {
+            VTYPE = 1,
+            SENSE = 2,
+            QCSENSE = 4,
+            GENCONSTRTYPE = 5,
+            NLCONSTR = 6,
+        }
+
+        internal const int ERROR_INVALID_ARGUMENT = Error.INVALID_ARGUMENT;
+        internal const int ERROR_INDEX_OUT_OF_RANGE = Error.INDEX_OUT_OF_RANGE;
+        internal const int ERROR_CALLBACK = Error.CALLBACK;
+        internal const int ERROR_NOT_IN_MODEL = Error.NOT_IN_MODEL;
+        internal const int ERROR_INTERNAL = Error.INTERNAL;
+
         internal static bool debug = false;
 
         internal static int checkattrsize(GRBModel model, string attrname, int size)

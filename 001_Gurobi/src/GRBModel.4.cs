@@ -448,7 +448,7 @@ namespace Gurobi
 
             for (int i = 0; i < vars.Length; i++)
             {
-                if (vars[i] != null)
+                if (!ReferenceEquals(vars[i], null))
                 {
                     if (vars[i].colno < 0)
                     {
@@ -509,7 +509,7 @@ namespace Gurobi
 
             for (int i = 0; i < vars.Length; i++)
             {
-                if (vars[i] != null)
+                if (!ReferenceEquals(vars[i], null))
                 {
                     if (vars[i].colno < 0)
                     {
@@ -614,7 +614,7 @@ namespace Gurobi
 
             for (int i = 0; i < vars.Length; i++)
             {
-                if (vars[i] != null)
+                if (!ReferenceEquals(vars[i], null))
                 {
                     if (vars[i].colno < 0)
                     {
@@ -674,7 +674,7 @@ namespace Gurobi
 
             for (int i = 0; i < vars.Length; i++)
             {
-                if (vars[i] != null)
+                if (!ReferenceEquals(vars[i], null))
                 {
                     if (vars[i].colno < 0)
                     {
@@ -735,7 +735,7 @@ namespace Gurobi
 
             for (int i = 0; i < vars.Length; i++)
             {
-                if (vars[i] != null)
+                if (!ReferenceEquals(vars[i], null))
                 {
                     if (vars[i].colno < 0)
                     {
@@ -790,7 +790,7 @@ namespace Gurobi
             {
                 throw new GRBException("Variable not in model", GRB.Error.NOT_IN_MODEL);
             }
-            if (expr == null)
+            if (ReferenceEquals(expr, null))
             {
                 throw new GRBException("Invalid expression argument", GRB.Error.INVALID_ARGUMENT);
             }

@@ -9,20 +9,9 @@ using System.Collections.Generic;
 namespace Gurobi
 {
   /// <summary>Model class.</summary>
-  [CLSCompliant(true)]
   public partial class GRBModel :
     IDisposable
   {
-    private List<GRBVar> vars = null;
-    private List<GRBConstr> constrs = null;
-    private List<GRBSOS> sos = null;
-    private List<GRBQConstr> qconstrs = null;
-    private List<GRBGenConstr> genconstrs = null;
-    private List<GRBNLConstr> nlconstrs = null;
-
-    internal IntPtr cmodel;
-    private int updatemode;
-
 #region Private Methods
 
     private static int[] setconstrsind(object o, int dim)

@@ -473,8 +473,9 @@ namespace Gurobi
                             _ExprTree left = (_ExprTree)node.Children[0];
                             _ExprTree right = (_ExprTree)node.Children[1];
 
-                            // only perform associativity optimization for non-commutative operation
-                            if (opprio <= StrPriority[right.Opcode])
+                            // parenthesize the right operand even at equal priority,
+                            // so that a - (b - c) stays distinct from a - b - c
+                            if (StrPriority[right.Opcode] <= opprio)
                                 PushInfixStack(tosprint, "(", right, ")");
                             else
                                 tosprint.Push(right);
