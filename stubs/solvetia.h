@@ -156,6 +156,7 @@ struct Model {
   std::vector<GenConstr> genconstrs;
   std::vector<NLConstr> nlconstrs;
   int updated[6] = {0, 0, 0, 0, 0, 0};        // counts at the last update: vars, constrs, sos, q, gen, nl
+  bool changed = false;                       // modified since the last update (the update resets sol)
   std::vector<int> qrow, qcol;                // quadratic objective terms, each once
   std::vector<double> qval;
   NLTree nlobj;                               // nonlinear objective, empty when none
