@@ -357,6 +357,18 @@ EXPORT int GRBconverttofixed(Model *m) {
   std::vector<double> x = m->sol.x;
   if (x.size() < m->vars.size()) x.clear();
   fix_discrete(m, x);
+  // No bounds are left: each finite one becomes a linear row and every variable is free.
+  for (int j = 0; j < (int)m->vars.size(); j++) {
+    Var &v = m->vars[j];
+    if (fin_lo(v.lb) && v.lb == v.ub)
+      add_row(m, {{j, 1}}, '=', v.lb, var_name(m, j) + "_fix");
+    else {
+      if (fin_lo(v.lb)) add_row(m, {{j, 1}}, '>', v.lb, var_name(m, j) + "_lb");
+      if (fin_hi(v.ub)) add_row(m, {{j, 1}}, '<', v.ub, var_name(m, j) + "_ub");
+    }
+    v.lb = -INF;
+    v.ub = INF;
+  }
   m->genconstrs.clear();
   m->nlconstrs.clear();
   for (Var &v : m->vars) v.start.clear();

@@ -325,6 +325,10 @@ void run_job(BatchJob &j) {
   j.json = e ? "" : model_json(j.model);
 }
 
+int no_json(Batch *b) {
+  return error(DATA_NOT_AVAILABLE, "No JSON solution available for batch %s", b->job->id.c_str());
+}
+
 }  // namespace
 
 #define CHECK_BATCH(b) do { if (!(b)) return error(NULL_ARGUMENT, "NULL batch"); \
@@ -362,7 +366,8 @@ EXPORT int GRBwrite(Model *m, const char *filename) {
 
 EXPORT int GRBreadmodel(Env *env, const char *filename, Model **modelP) {
   if (modelP) *modelP = nullptr;
-  if (!env || !filename || !modelP) return error(NULL_ARGUMENT, "NULL environment, file name or model pointer");
+  if (!env || !filename || !modelP)
+    return error(NULL_ARGUMENT, "NULL environment, file name or model pointer");
   std::string s = suffix(filename);
   if (s != "lp" && s != "mps") return error(FILE_READ, "Unknown file type for file '%s'", filename);
   *modelP = read_model(env, filename, s == "lp");
@@ -470,7 +475,7 @@ EXPORT int GRBgetbatchjsonsolution(Batch *b, char **jsonP) {
   CHECK_BATCH(b);
   if (!jsonP) return error(NULL_ARGUMENT, "NULL JSON pointer");
   const std::string &json = b->job->json;
-  if (json.empty()) return error(DATA_NOT_AVAILABLE, "No JSON solution available for batch %s", b->job->id.c_str());
+  if (json.empty()) return no_json(b);
   *jsonP = (char *)malloc(json.size() + 1);
   if (!*jsonP) return error(OUT_OF_MEMORY, "Out of memory");
   memcpy(*jsonP, json.c_str(), json.size() + 1);
@@ -480,6 +485,6 @@ EXPORT int GRBgetbatchjsonsolution(Batch *b, char **jsonP) {
 EXPORT int GRBwritebatchjsonsolution(Batch *b, const char *filename) {
   CHECK_BATCH(b);
   if (!filename) return error(NULL_ARGUMENT, "NULL file name");
-  if (b->job->json.empty()) return error(DATA_NOT_AVAILABLE, "No JSON solution available for batch %s", b->job->id.c_str());
+  if (b->job->json.empty()) return no_json(b);
   return write_text(filename, b->job->json) ? 0 : error(FILE_WRITE, "Unable to write file '%s'", filename);
 }

@@ -100,6 +100,8 @@ public class DerivedTests
     m.Optimize();
     m.ConvertToFixed();
     Assert.Equal(0, m.IsMIP);
+    Assert.Equal(4, m.GetConstrs().Length); // the fixed x and y became rows, and no bounds are left
+    Assert.Equal(-GRB.INFINITY, m.GetVars()[0].LB);
     m.Optimize();
     Assert.Equal(20, m.ObjVal, 6);
 

@@ -31,7 +31,8 @@ public class FileTests
   }
 
   static string[] Names(GRBModel m) =>
-    m.GetVars().Select(v => v.VarName).Concat(m.GetConstrs().Select(c => c.ConstrName)).OrderBy(s => s).ToArray();
+    m.GetVars().Select(v => v.VarName).Concat(m.GetConstrs().Select(c => c.ConstrName))
+      .OrderBy(s => s).ToArray();
 
   static int Code(Action a) => Assert.Throws<GRBException>(a).ErrorCode;
 
