@@ -48,12 +48,11 @@ struct Run {                                  // one solve of a GLPK problem and
   Model *m = nullptr;
   glp_prob *P = nullptr;
   glp_prob *base = nullptr;                   // P before the branch-and-bound: user solutions are checked on it
-  glp_tree *T = nullptr;
   int n = 0, sense = 1;
   bool mip = false, cbs = false, log = false, starts = false;
   double t0 = 0;
-  double tlim, nodelim, itlim, inttol, feastol, opttol, gap, gapabs, interval;
-  int sollim, poolmax, method;
+  double tlim, itlim, inttol, feastol, opttol, gap, interval;   // limits read live: NodeLimit, ...
+  int poolmax, method;
   int it0 = 0, lastnode = 0, cuts = 0, stop = 0, open = 0;
   double nodes = 0, bound = 0, lastlog = 0;
   bool stoppass = false;                      // GRBcbstoponemultiobj for this pass
@@ -99,15 +98,12 @@ void init(Run &r, Model *m, glp_prob *P, double t0) {
   r.n = (int)m->vars.size();
   r.sense = m->sense < 0 ? -1 : 1;
   r.tlim = getd(e, "TimeLimit");
-  r.nodelim = getd(e, "NodeLimit");
   r.itlim = getd(e, "IterationLimit");
   r.inttol = getd(e, "IntFeasTol");
   r.feastol = getd(e, "FeasibilityTol");
   r.opttol = getd(e, "OptimalityTol");
   r.gap = getd(e, "MIPGap");
-  r.gapabs = getd(e, "MIPGapAbs");
   r.interval = geti(e, "DisplayInterval");
-  r.sollim = geti(e, "SolutionLimit");
   r.poolmax = geti(e, "PoolSolutions");
   r.method = geti(e, "Method");
   r.bound = -r.sense * INF;
@@ -341,11 +337,12 @@ void offer(Run &r, glp_tree *T) {
 
 void glpk_cb(glp_tree *T, void *info) {
   Run &r = *(Run *)info;
-  r.T = T;
-  int reason = glp_ios_reason(T), b = glp_ios_best_node(T), a, nn, tt;
-  glp_ios_tree_size(T, &a, &nn, &tt);
-  r.open = a;
-  if (b && std::fabs(glp_ios_node_bound(T, b)) < 1e300) r.bound = glp_ios_node_bound(T, b);
+  int reason = glp_ios_reason(T);
+  if (reason == GLP_IPREPRO || reason == GLP_IBINGO) {
+    int b = glp_ios_best_node(T), nn, tt;
+    glp_ios_tree_size(T, &r.open, &nn, &tt);
+    if (b && std::fabs(glp_ios_node_bound(T, b)) < 1e300) r.bound = glp_ios_node_bound(T, b);
+  }
   if (!stopped(r, T)) {
     if (reason == GLP_IPREPRO) node(r, T);
     if (reason == GLP_IROWGEN) rowgen(r);
@@ -358,7 +355,6 @@ void glpk_cb(glp_tree *T, void *info) {
       offer(r, T);
     stopped(r, T);
   }
-  r.T = nullptr;
 }
 
 // ---- solving ----
@@ -428,7 +424,7 @@ bool complete(Run &r, std::vector<double> &x, double &obj) {
   if (ok) {
     Run s;
     sub_solve(r, s, Q);
-    ok = !s.x.empty();
+    ok = !s.pool.empty();
     if (ok) {
       x = s.x;
       obj = s.obj;
@@ -481,8 +477,9 @@ void read_lp(Run &r) {
     int st = glp_get_row_stat(P, i + 1);
     r.cbasis[i] = st == GLP_BS ? 0 : st == GLP_NF ? -3 : -1;
   }
-  r.pool = {r.x};
-  r.poolobj = {r.obj};
+  r.bound = r.obj;
+  r.sols = r.pool = {r.x};
+  r.solobj = r.poolobj = {r.obj};
 }
 
 void solve_prob(Run &r) {
@@ -497,7 +494,7 @@ void solve_prob(Run &r) {
       Run s;
       init(s, r.m, Q, r.t0);
       solve_prob(s);
-      st = s.x.empty() ? (s.status == INFEASIBLE ? INFEASIBLE : INF_OR_UNBD) : UNBOUNDED;
+      st = s.pool.empty() ? (s.status == INFEASIBLE ? INFEASIBLE : INF_OR_UNBD) : UNBOUNDED;
       glp_delete_prob(Q);
     }
     r.status = st;
@@ -506,15 +503,16 @@ void solve_prob(Run &r) {
     return;
   }
   r.bound = glp_get_obj_val(P);
-  if (r.log) {
+  if (r.log)
     model_log(r.m, fmt("Root relaxation: objective %.6e, %d iterations, %.2f seconds", r.bound,
                        glp_get_it_cnt(P) - r.it0, now() - r.t0));
-    model_log(r.m, "");
-    model_log(r.m, "    Nodes    Open |    Incumbent       BestBd      Gap |   Time");
-  }
   r.base = glp_create_prob();
   glp_copy_prob(r.base, P, GLP_OFF);
   if (r.starts) load_starts(r);
+  if (r.log) {
+    model_log(r.m, "");
+    model_log(r.m, "    Nodes    Open |    Incumbent       BestBd      Gap |   Time");
+  }
   glp_iocp c;
   glp_init_iocp(&c);
   c.msg_lev = GLP_MSG_OFF;
@@ -598,7 +596,7 @@ void fill(Solution &sol, Run &r) {
   sol.poolobj = r.poolobj;
   sol.itercount += r.iters;
   sol.nodecount += r.nodes;
-  if (!r.x.empty()) sol.objval = r.obj;
+  if (!r.pool.empty()) sol.objval = r.obj;
   if (!r.mip) {
     sol.rc = r.rc;
     sol.pi = r.pi;
@@ -607,16 +605,15 @@ void fill(Solution &sol, Run &r) {
     if (r.status == OPTIMAL) sol.objbound = r.obj;
   } else {
     if (std::fabs(r.bound) <= INF) sol.objbound = r.bound;
-    if (!r.x.empty()) sol.num["MIPGap"] = mipgap(r.obj, r.bound);
+    if (!r.pool.empty()) sol.num["MIPGap"] = mipgap(r.obj, r.bound);
     sol.num["OpenNodeCount"] = r.open;
   }
-  sol.num["SolCount"] = (double)r.pool.size();
 }
 
 // Bound, constraint and integrality violations of x.
 void quality(Model *m, Solution &sol) {
   const std::vector<double> &x = sol.x;
-  if (x.size() != m->vars.size()) return;
+  if (sol.pool.empty() || x.size() != m->vars.size()) return;
   double vio[3] = {0, 0, 0}, sum[3] = {0, 0, 0};
   int at[3] = {-1, -1, -1};
   auto note = [&](int k, double v, int i) {
@@ -668,6 +665,7 @@ void multiobj(Model *m, Solution &sol, double t0) {
   model_log(m, fmt("Multi-objectives: %d objectives, %d passes", nobj, (int)prios.size()));
   glp_prob *P = make_prob(m, false, -1);
   std::vector<double> x;
+  bool have = false;
   int status = LOADED;
   for (size_t p = 0; p < prios.size(); p++) {
     std::vector<double> c(n, 0.0);
@@ -696,26 +694,30 @@ void multiobj(Model *m, Solution &sol, double t0) {
     log_end(r);
     std::string pk = "ObjPassN", ps = std::to_string(p);
     sol.num[pk + "Status" + ps] = r.status;
-    sol.num[pk + "ObjVal" + ps] = r.x.empty() ? UNDEF : r.obj;
+    sol.num[pk + "ObjVal" + ps] = r.pool.empty() ? UNDEF : r.obj;
     sol.num[pk + "ObjBound" + ps] = std::fabs(r.bound) <= INF ? r.bound : UNDEF;
     sol.num[pk + "IterCount" + ps] = r.iters;
     sol.num[pk + "NodeCount" + ps] = r.nodes;
     sol.num[pk + "OpenNodeCount" + ps] = r.open;
-    sol.num[pk + "MIPGap" + ps] = r.mip && !r.x.empty() ? mipgap(r.obj, r.bound) : UNDEF;
+    sol.num[pk + "MIPGap" + ps] = r.mip && !r.pool.empty() ? mipgap(r.obj, r.bound) : UNDEF;
     sol.num[pk + "Runtime" + ps] = now() - tp;
     sol.num[pk + "Work" + ps] = now() - tp;
     sol.num["NumObjPasses"] = (double)p + 1;
     sol.itercount += r.iters;
     sol.nodecount += r.nodes;
     CbData d = cbdata(r, MULTIOBJ);
-    d.x = r.x.empty() ? nullptr : &r.x;
+    d.x = r.pool.empty() ? nullptr : &r.x;
     d.status = r.status;
     d.objcnt = (int)p + 1;
     call(m, d);
-    status = r.stoppass && !m->terminate && !r.x.empty() ? OPTIMAL : r.status;
-    if (!r.x.empty()) x = r.x;
-    if (status != OPTIMAL) break;
-    if (p + 1 < prios.size()) {                 // keep this pass's optimum within its tolerances
+    if (!r.pool.empty()) {
+      x = r.x;
+      have = true;
+    }
+    bool skip = r.stoppass && !m->terminate;    // GRBcbstoponemultiobj: on to the next pass
+    status = skip && have ? OPTIMAL : r.status;
+    if (status != OPTIMAL && !skip) break;
+    if (!r.pool.empty() && p + 1 < prios.size()) {   // keep this pass's optimum within its tolerances
       Row w;
       for (int j = 0; j < n; j++)
         if (c[j] != 0) {
@@ -730,7 +732,7 @@ void multiobj(Model *m, Solution &sol, double t0) {
   }
   glp_delete_prob(P);
   sol.status = status;
-  if (!x.empty()) {
+  if (have) {
     sol.x = x;
     for (int k = 0; k < nobj; k++) {
       double v = m->objs[k].con;
@@ -741,7 +743,6 @@ void multiobj(Model *m, Solution &sol, double t0) {
     sol.pool = {x};
     sol.poolobj = {sol.objval};
   }
-  sol.num["SolCount"] = (double)sol.pool.size();
 }
 
 void scenarios(Model *m, Solution &sol, double t0) {
@@ -755,9 +756,9 @@ void scenarios(Model *m, Solution &sol, double t0) {
     solve_prob(r);
     glp_delete_prob(P);
     double none = m->sense < 0 ? -INF : INF;
-    sol.scenobj[s] = r.x.empty() ? none : r.obj;
+    sol.scenobj[s] = r.pool.empty() ? none : r.obj;
     sol.scenbound[s] = r.status == INFEASIBLE ? none : r.mip ? r.bound : r.status == OPTIMAL ? r.obj : -none;
-    if (!r.x.empty()) sol.scenx[s] = r.x;
+    if (!r.pool.empty()) sol.scenx[s] = r.x;
     model_log(m, fmt("Scenario %d: %s, objective %.9e", s, status_text(r.status), sol.scenobj[s]));
     if (m->terminate) break;
   }
@@ -791,7 +792,7 @@ void solve_model(Model *m) {
     glp_delete_prob(P);
     log_end(r);
     fill(sol, r);
-    if (!r.x.empty()) sol.objnval = {r.obj};
+    if (!r.pool.empty()) sol.objnval = {r.obj};
     if (m->numscenarios > 0 && !m->terminate) scenarios(m, sol, t0);
   }
   quality(m, sol);
@@ -850,7 +851,7 @@ int glpk_solve(Model *m, const std::vector<double> &c, double c0, bool relax, st
   glp_delete_prob(P);
   glp_term_out(old);
   x = r.x;
-  objval = r.x.empty() ? UNDEF : r.obj;
+  objval = r.pool.empty() ? UNDEF : r.obj;
   if (pi) *pi = r.mip ? std::vector<double>() : r.pi;
   if (rc) *rc = r.mip ? std::vector<double>() : r.rc;
   return r.status;
@@ -938,6 +939,38 @@ EXPORT int GRBgetcbwhatinfo(void *cbdata, int what, int *typeP, int *sizeP) {
   return type < 0 ? error(INVALID_ARGUMENT, "Unknown callback what code %d", what) : 0;
 }
 
+// A scalar of the MIP, MIPSOL, MIPNODE or MULTIOBJ callback; false when the stand-in has none.
+static bool cb_value(const CbData &d, int what, double &v) {
+  enum { OBJBST, OBJBND, NODCNT, SOLCNT, CUTCNT, NODLFT, ITRCNT, OPENSC, PHASE, OBJ, STATUS, OBJCNT, GAP, TIME };
+  static const std::map<int, int> meaning = {
+    {3000, OBJBST}, {3001, OBJBND}, {3002, NODCNT}, {3003, SOLCNT}, {3004, CUTCNT}, {3005, NODLFT},
+    {3006, ITRCNT}, {3007, OPENSC}, {3008, PHASE}, {4002, OBJ}, {4003, OBJBST}, {4004, OBJBND},
+    {4005, NODCNT}, {4006, SOLCNT}, {4007, OPENSC}, {4008, PHASE}, {5001, STATUS}, {5003, OBJBST},
+    {5004, OBJBND}, {5005, NODCNT}, {5006, SOLCNT}, {5008, OPENSC}, {5009, PHASE}, {8001, OBJCNT},
+    {8002, SOLCNT}, {8004, ITRCNT}, {8005, OBJBST}, {8006, OBJBND}, {8007, STATUS}, {8008, GAP},
+    {8009, NODCNT}, {8010, NODLFT}, {8011, TIME}, {8012, TIME}};
+  auto it = meaning.find(what);
+  if (it == meaning.end()) return false;
+  const Run &r = *d.r;
+  switch (it->second) {
+    case OBJBST: v = best(r); break;
+    case OBJBND: v = r.bound; break;
+    case NODCNT: v = r.nodes; break;
+    case SOLCNT: v = (double)r.sols.size(); break;
+    case CUTCNT: v = r.cuts; break;
+    case NODLFT: v = r.open; break;
+    case ITRCNT: v = glp_get_it_cnt(r.P) - r.it0; break;
+    case OPENSC: v = r.m->numscenarios; break;      // scenarios are solved after the base model
+    case PHASE: v = 1; break;                        // MIP_PHASE_SEARCH: the only phase here
+    case OBJ: v = d.obj; break;
+    case STATUS: v = d.status; break;
+    case OBJCNT: v = d.objcnt; break;
+    case GAP: v = mipgap(best(r), r.bound); break;
+    default: v = now() - r.t0; break;
+  }
+  return true;
+}
+
 EXPORT int GRBcbget(void *cbdata, int where, int what, void *resultP) {
   CbData *d = (CbData *)cbdata;
   if (!d || !resultP) return error(NULL_ARGUMENT, "NULL callback data or result");
@@ -961,45 +994,12 @@ EXPORT int GRBcbget(void *cbdata, int where, int what, void *resultP) {
       v = (what == 6004 ? total : tpeak) / 1e9;
       break;
     }
-    default: {
-      if (!r) return error(DATA_NOT_AVAILABLE, "Callback value %d is not available", what);
-      int w = what % 1000;
-      if (what == 4001 || what == 5002 || what == 8003) {
-        if (!d->x || (what == 5002 && d->status != OPTIMAL))
-          return error(DATA_NOT_AVAILABLE, "No solution vector available");
-        std::copy(d->x->begin(), d->x->end(), (double *)resultP);
-        return 0;
-      }
-      if (where == MULTIOBJ) {
-        switch (w) {
-          case 1: v = d->objcnt; break;
-          case 2: v = (double)r->sols.size() + (!r->mip && !r->x.empty()); break;
-          case 4: v = r->iters; break;
-          case 5: v = r->x.empty() ? r->sense * INF : r->obj; break;
-          case 6: v = r->bound; break;
-          case 7: v = d->status; break;
-          case 8: v = r->mip ? mipgap(r->obj, r->bound) : 0; break;
-          case 9: v = r->nodes; break;
-          case 10: v = r->open; break;
-          default: v = now() - r->t0; break;
-        }
-        break;
-      }
-      if (where == MIPNODE && w == 1) v = d->status;
-      else if (where == MIPNODE && w == 7) return error(DATA_NOT_AVAILABLE, "No branching variable available");
-      else if ((where == MIPNODE && w == 8) || (where == MIPSOL && w == 7) || (where == MIP && w == 7)) v = r->m->numscenarios;
-      else if ((where == MIPNODE && w == 9) || (where == MIPSOL && w == 8) || (where == MIP && w == 8)) v = 1;
-      else if (where == MIPSOL && w == 2) v = d->obj;
-      else if (where == MIP) {
-        double all[7] = {best(*r), r->bound, r->nodes, (double)r->sols.size(), (double)r->cuts, (double)r->open,
-                         (double)(glp_get_it_cnt(r->P) - r->it0)};
-        v = all[w];
-      } else {                                // MIPSOL 3..6, MIPNODE 3..6: OBJBST, OBJBND, NODCNT, SOLCNT
-        double all[4] = {best(*r), r->bound, r->nodes, (double)r->sols.size()};
-        if (w < 3 || w > 6) return error(DATA_NOT_AVAILABLE, "Callback value %d is not available", what);
-        v = all[w - 3];
-      }
-    }
+    case 4001: case 5002: case 8003:
+      if (!d->x) return error(DATA_NOT_AVAILABLE, "No solution vector available");
+      std::copy(d->x->begin(), d->x->end(), (double *)resultP);
+      return 0;
+    default:
+      if (!r || !cb_value(*d, what, v)) return error(DATA_NOT_AVAILABLE, "Callback value %d is not available", what);
   }
   if (type == 1) *(int *)resultP = (int)v;
   else *(double *)resultP = v;
