@@ -313,7 +313,7 @@ bool statistic(Model *m, const Attr *a, Val &out) {
   return true;
 }
 
-// Bound, constraint and integrality violation of x (PoolN*Vio*): the largest, the sum, where.
+// Bound, constraint and integrality violation of x (*Vio*): the largest, the sum, where.
 bool violation(Model *m, const std::vector<double> &x, const std::string &what, Val &out) {
   double vio[3] = {0, 0, 0}, sum[3] = {0, 0, 0};
   int at[3] = {0, 0, 0};
@@ -327,7 +327,8 @@ bool violation(Model *m, const std::vector<double> &x, const std::string &what, 
   };
   for (size_t j = 0; j < x.size() && j < m->vars.size(); j++) {
     const Var &v = m->vars[j];
-    note(0, std::max(v.lb > -BIG ? v.lb - x[j] : 0, v.ub < BIG ? x[j] - v.ub : 0), (int)j);
+    double lb = v.vtype == 'B' ? std::max(v.lb, 0.0) : v.lb, ub = v.vtype == 'B' ? std::min(v.ub, 1.0) : v.ub;
+    note(0, std::max(lb > -BIG ? lb - x[j] : 0, ub < BIG ? x[j] - ub : 0), (int)j);
     if (v.vtype == 'B' || v.vtype == 'I') note(2, std::fabs(x[j] - std::round(x[j])), (int)j);
   }
   for (size_t i = 0; i < m->constrs.size(); i++) {
@@ -414,9 +415,12 @@ int get_model(Model *m, const Attr *a, Val &out) {
     out.d = n == "IterCount" ? sol.itercount : n == "NodeCount" ? sol.nodecount : sol.runtime;
   } else if (n == "PoolObjVal" || n == "PoolNObjVal") {
     if (int e = from(a, sol.poolobj, sel(m, "SolutionNumber"), out)) return e;
-  } else if (n.compare(0, 5, "PoolN") == 0) {
-    k = sel(m, "SolutionNumber");
-    if (k < 0 || k >= (int)sol.pool.size() || !violation(m, sol.pool[k], n.substr(5), out)) return na(a);
+  } else if (n.compare(0, 5, "PoolN") == 0 || n == "MaxVio" || n.compare(0, 8, "BoundVio") == 0 ||
+             n.compare(0, 9, "ConstrVio") == 0 || n.compare(0, 6, "IntVio") == 0) {
+    bool pool = n.compare(0, 5, "PoolN") == 0;   // the solution SolutionNumber selects, else the best
+    k = pool ? sel(m, "SolutionNumber") : 0;
+    if (k < 0 || k >= (int)sol.pool.size() || !violation(m, sol.pool[k], pool ? n.substr(5) : n, out))
+      return na(a);
   } else if (n == "ObjNVal") {
     if (int e = obj_number(m, a, &k)) return e;
     if (int e = from(a, sol.objnval, k, out)) return e;

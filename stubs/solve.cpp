@@ -610,26 +610,10 @@ void fill(Solution &sol, Run &r) {
   }
 }
 
-// Bound, constraint and integrality violations of x.
-void quality(Model *m, Solution &sol) {
+// The slack of every row at the solution x.
+void slacks(Model *m, Solution &sol) {
   const std::vector<double> &x = sol.x;
   if (sol.pool.empty() || x.size() != m->vars.size()) return;
-  double vio[3] = {0, 0, 0}, sum[3] = {0, 0, 0};
-  int at[3] = {-1, -1, -1};
-  auto note = [&](int k, double v, int i) {
-    if (v <= 0) return;
-    sum[k] += v;
-    if (v > vio[k]) {
-      vio[k] = v;
-      at[k] = i;
-    }
-  };
-  for (size_t j = 0; j < x.size(); j++) {
-    const Var &v = m->vars[j];
-    double lb = v.vtype == 'B' ? std::max(v.lb, 0.0) : v.lb, ub = v.vtype == 'B' ? std::min(v.ub, 1.0) : v.ub;
-    note(0, std::max(finite(lb) ? lb - x[j] : 0, finite(ub) ? x[j] - ub : 0), (int)j);
-    if (v.vtype == 'B' || v.vtype == 'I') note(2, std::fabs(x[j] - std::round(x[j])), (int)j);
-  }
   sol.slack.assign(m->constrs.size(), 0);
   for (size_t i = 0; i < m->constrs.size(); i++) {
     const Constr &c = m->constrs[i];
@@ -637,15 +621,7 @@ void quality(Model *m, Solution &sol) {
     for (auto &t : c.row)
       if (t.first >= 0 && t.first < (int)x.size()) a += t.second * x[t.first];
     sol.slack[i] = c.rhs - a;
-    if (finite(c.rhs)) note(1, c.sense == '<' ? a - c.rhs : c.sense == '>' ? c.rhs - a : std::fabs(a - c.rhs), (int)i);
   }
-  const char *name[3] = {"Bound", "Constr", "Int"};
-  for (int k = 0; k < 3; k++) {
-    sol.num[std::string(name[k]) + "Vio"] = vio[k];
-    sol.num[std::string(name[k]) + "VioSum"] = sum[k];
-    sol.num[std::string(name[k]) + "VioIndex"] = std::max(at[k], 0);
-  }
-  sol.num["MaxVio"] = std::max(vio[0], std::max(vio[1], vio[2]));
 }
 
 std::vector<double> obj_vector(Model *m, size_t k) {
@@ -795,7 +771,7 @@ void solve_model(Model *m) {
     if (!r.pool.empty()) sol.objnval = {r.obj};
     if (m->numscenarios > 0 && !m->terminate) scenarios(m, sol, t0);
   }
-  quality(m, sol);
+  slacks(m, sol);
   sol.runtime = now() - t0;
   glp_term_out(old);
   m->sol = std::move(sol);
