@@ -57,6 +57,12 @@ public class DerivedTests
     dual.Optimize();
     Assert.Equal(21, dual.ObjVal, 6);
     Assert.Equal(10016, Code(() => m.Dualize()));
+    using var presolved = m.Presolve();
+    using var linearized = m.Linearize();
+    presolved.Optimize();
+    linearized.Optimize();
+    Assert.Equal(20, presolved.ObjVal, 6);
+    Assert.Equal(20, linearized.ObjVal, 6);
   }
 
   [Fact]

@@ -105,11 +105,13 @@ public class ModelTests
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "x");
     GRBConstr c = m.AddConstr(x <= 1, "cap");
+    GRBConstr[] d = m.AddConstrs(new GRBLinExpr[] { x, 2 * x }, new[] { '>', '<' }, new[] { 0.0, 3.0 }, new[] { "d0", "d1" });
     GRBNLConstr n = m.AddNLConstr(GRBNLExpr.Sin(x.nl) <= 0.5, "wave");
     m.Update();
 
     Assert.True(m.GetVarByName("x").SameAs(x));
     Assert.True(m.GetConstrByName("cap").SameAs(c));
+    Assert.True(m.GetConstrByName("d1").SameAs(d[1]) && d[1].RHS == 3 && d[1].Sense == '<');
     Assert.Same(n, m.GetNLConstrByName("wave"));
     Assert.Equal(20001, Code(() => m.GetVarByName("nothing")));
     Assert.Equal(20001, Code(() => m.GetConstrByName("nothing")));
@@ -130,6 +132,7 @@ public class ModelTests
     Assert.Equal(2, e.Size);
     Assert.True(e.GetVar1(0).SameAs(x) && e.GetVar2(0).SameAs(y) && e.GetCoeff(0) == 1);
     Assert.True(e.GetVar1(1).SameAs(x) && e.GetVar2(1).SameAs(x) && e.GetCoeff(1) == 2);
+    Assert.Equal(("q", '<', 4.0), (q.QCName, q.Get(GRB.CharAttr.QCSense), q.QCRHS));
   }
 
   [Fact]
@@ -184,6 +187,8 @@ public class ModelTests
     g[18] = m.AddGenConstrNL(y, new[] { 2, 1, 0 }, new[] { -1.0, x.Index, 5 }, new[] { -1, 0, 0 }, "nl");
     m.Update();
     Assert.Equal(19, m.NumGenConstrs);
+    g[13].FuncPieces = 7;
+    Assert.Equal((GRB.GENCONSTR_POW, "pow", 7), (g[13].GenConstrType, g[13].GenConstrName, g[13].FuncPieces));
 
     m.GetGenConstrMax(g[0], out GRBVar res, out GRBVar[] args, out double k);
     Assert.True(res.SameAs(r) && args.Length == 2 && args[1].SameAs(y) && k == 1.5);
@@ -255,6 +260,7 @@ public class ModelTests
 
     SameTree(lhs, m.GetNLConstrLHS(c));
     SameTree(obj, m.GetNLObj());
+    Assert.Equal(("c", '<', 1.0), (c.Get(GRB.StringAttr.NLCName), c.Get(GRB.CharAttr.NLCSense), c.Get(GRB.DoubleAttr.NLCRHS)));
     m.DelNLObj();
     m.GetNLObj(out int nnodes, null, null, null);
     Assert.Equal(0, nnodes);
