@@ -368,6 +368,7 @@ EXPORT int GRBreadmodel(Env *env, const char *filename, Model **modelP) {
   if (modelP) *modelP = nullptr;
   if (!env || !filename || !modelP)
     return error(NULL_ARGUMENT, "NULL environment, file name or model pointer");
+  if (!env->started) return error(INVALID_ARGUMENT, "Environment not started");
   std::string s = suffix(filename);
   if (s != "lp" && s != "mps") return error(FILE_READ, "Unknown file type for file '%s'", filename);
   *modelP = read_model(env, filename, s == "lp");

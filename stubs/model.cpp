@@ -319,6 +319,7 @@ EXPORT int GRBnewmodel(Env *env, Model **modelP, const char *name, int numvars, 
                        const double *lb, const double *ub, const char *vtype, char **varnames) {
   if (modelP) *modelP = nullptr;
   if (!env || !modelP) return error(NULL_ARGUMENT, "NULL environment or model pointer");
+  if (!env->started) return error(INVALID_ARGUMENT, "Environment not started");
   Model *m = model_new(env);
   m->name = name ? name : "";
   if (numvars > 0) {
@@ -336,6 +337,7 @@ EXPORT int GRBcopymodeltoenv(Model *m, Env *targetenv, Model **copyP) {
   if (copyP) *copyP = nullptr;
   CHECK_MODEL(m);
   if (!copyP) return error(NULL_ARGUMENT, "NULL copy pointer");
+  if (targetenv && !targetenv->started) return error(INVALID_ARGUMENT, "Environment not started");
   *copyP = model_copy(m, targetenv);
   return 0;
 }

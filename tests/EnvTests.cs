@@ -116,6 +116,8 @@ public class EnvTests
     e = Assert.Throws<GRBException>(() => wls.Start());
     Assert.Equal(GRB.Error.NO_LICENSE, e.ErrorCode);
     Assert.NotEqual("", e.Message);
+    e = Assert.Throws<GRBException>(() => new GRBModel(wls));   // no model without a start
+    Assert.Equal(GRB.Error.INVALID_ARGUMENT, e.ErrorCode);
   }
 
   [Fact]
