@@ -831,9 +831,8 @@ std::string model_json(Model *m) {
   s += "},\n \"Vars\": [";
   size_t n = std::min(sol.x.size(), m->vars.size());
   for (size_t j = 0; j < n; j++) {
-    const std::string &name = m->vars[j].name;
     s += j ? ",\n  " : "\n  ";
-    s += "{\"VarName\": " + quote(name.empty() ? "C" + std::to_string(j) : name);
+    s += "{\"VarName\": " + quote(var_name(m, (int)j));
     s += ", \"X\": " + number(sol.x[j]) + "}";
   }
   s += "]";
@@ -841,9 +840,8 @@ std::string model_json(Model *m) {
     s += ",\n \"Constrs\": [";
     size_t r = std::min(sol.slack.size(), m->constrs.size());
     for (size_t i = 0; i < r; i++) {
-      const std::string &name = m->constrs[i].name;
       s += i ? ",\n  " : "\n  ";
-      s += "{\"ConstrName\": " + quote(name.empty() ? "R" + std::to_string(i) : name);
+      s += "{\"ConstrName\": " + quote(row_name(m, (int)i));
       s += ", \"Slack\": " + number(sol.slack[i]);
       if (i < sol.pi.size()) s += ", \"Pi\": " + number(sol.pi[i]);
       s += "}";

@@ -8,17 +8,6 @@
 
 namespace {
 
-bool fin_lo(double v) { return v > -BIG; }
-bool fin_hi(double v) { return v < BIG; }
-
-std::string var_name(Model *m, int j) {
-  return m->vars[j].name.empty() ? "C" + std::to_string(j) : m->vars[j].name;
-}
-
-std::string row_name(Model *m, int i) {
-  return m->constrs[i].name.empty() ? "R" + std::to_string(i) : m->constrs[i].name;
-}
-
 // The bounds [lo, hi] of row i: a.x >= lo and a.x <= hi, infinite as +-INF.
 void row_bounds(const Constr &c, double &lo, double &hi) {
   lo = c.sense == '<' ? -INF : c.rhs;
@@ -120,13 +109,13 @@ std::vector<Art> relax_into(Model *m, int type, const double *lbpen, const doubl
   for (int j = 0; j < n; j++) {
     char vtype = m->vars[j].vtype;
     if (vtype != 'C' && vtype != 'I') continue;
-    if (lbpen && ubpen && lbpen[j] < INF && fin_lo(m->vars[j].lb)) {
+    if (lbpen && ubpen && lbpen[j] < INF && !infinite(m->vars[j].lb)) {
       int a = add_var(m, 0, INF, 'C', "ArtL_" + var_name(m, j));
       add_row(m, {{j, 1}, {a, 1}}, '>', m->vars[j].lb, "ArtL_" + var_name(m, j));
       m->vars[j].lb = -INF;
       arts.push_back({a, lbpen[j]});
     }
-    if (lbpen && ubpen && ubpen[j] < INF && fin_hi(m->vars[j].ub)) {
+    if (lbpen && ubpen && ubpen[j] < INF && !infinite(m->vars[j].ub)) {
       int a = add_var(m, 0, INF, 'C', "ArtU_" + var_name(m, j));
       add_row(m, {{j, 1}, {a, -1}}, '<', m->vars[j].ub, "ArtU_" + var_name(m, j));
       m->vars[j].ub = INF;
@@ -269,11 +258,11 @@ EXPORT int GRBdualmodel(Model *m, Model **outP) {
       ys.push_back(add_var(d, -INF, INF, 'C', row_name(m, i)));
       d->vars[ys[0]].obj[0] = s * lo;
     } else {
-      if (fin_lo(lo)) {
+      if (!infinite(lo)) {
         ys.push_back(add_var(d, 0, INF, 'C', row_name(m, i) + "_lo"));
         d->vars[ys.back()].obj[0] = s * lo;
       }
-      if (fin_hi(hi)) {
+      if (!infinite(hi)) {
         ys.push_back(add_var(d, -INF, 0, 'C', row_name(m, i) + "_hi"));
         d->vars[ys.back()].obj[0] = s * hi;
       }
@@ -283,22 +272,22 @@ EXPORT int GRBdualmodel(Model *m, Model **outP) {
   }
   for (int j = 0; j < n; j++) {
     double l = m->vars[j].lb, u = m->vars[j].ub;
-    if (fin_lo(l) && fin_hi(u) && l == u) {
+    if (!infinite(l) && !infinite(u) && l == u) {
       int w = add_var(d, -INF, INF, 'C', "fx_" + var_name(m, j));
       d->vars[w].obj[0] = s * l;
       d->constrs[j].row[w] = 1;
       continue;
     }
-    if (fin_lo(l) && l == 0 && !fin_hi(u)) {
+    if (!infinite(l) && l == 0 && infinite(u)) {
       d->constrs[j].sense = '<';
-    } else if (fin_lo(l)) {
+    } else if (!infinite(l)) {
       int z = add_var(d, 0, INF, 'C', "lb_" + var_name(m, j));
       d->vars[z].obj[0] = s * l;
       d->constrs[j].row[z] = 1;
     }
-    if (fin_hi(u) && u == 0 && !fin_lo(l)) {
+    if (!infinite(u) && u == 0 && infinite(l)) {
       d->constrs[j].sense = '>';
-    } else if (fin_hi(u)) {
+    } else if (!infinite(u)) {
       int z = add_var(d, 0, INF, 'C', "ub_" + var_name(m, j));
       d->vars[z].obj[0] = -s * u;
       d->constrs[j].row[z] = -1;
@@ -360,11 +349,11 @@ EXPORT int GRBconverttofixed(Model *m) {
   // No bounds are left: each finite one becomes a linear row and every variable is free.
   for (int j = 0; j < (int)m->vars.size(); j++) {
     Var &v = m->vars[j];
-    if (fin_lo(v.lb) && v.lb == v.ub)
+    if (!infinite(v.lb) && v.lb == v.ub)
       add_row(m, {{j, 1}}, '=', v.lb, var_name(m, j) + "_fix");
     else {
-      if (fin_lo(v.lb)) add_row(m, {{j, 1}}, '>', v.lb, var_name(m, j) + "_lb");
-      if (fin_hi(v.ub)) add_row(m, {{j, 1}}, '<', v.ub, var_name(m, j) + "_ub");
+      if (!infinite(v.lb)) add_row(m, {{j, 1}}, '>', v.lb, var_name(m, j) + "_lb");
+      if (!infinite(v.ub)) add_row(m, {{j, 1}}, '<', v.ub, var_name(m, j) + "_ub");
     }
     v.lb = -INF;
     v.ub = INF;
@@ -466,8 +455,8 @@ EXPORT int GRBcomputeIIS(Model *m) {
   std::vector<int> force(r + 2 * n), in(r + 2 * n, 0);
   for (int k = 0; k < r + 2 * n; k++) {
     if (k < r) force[k] = read_force(rows[k].num, "IISConstrForce");
-    else if (k < r + n) force[k] = fin_lo(lbs[k - r]) ? read_force(t->vars[k - r].num, "IISLBForce") : 0;
-    else force[k] = fin_hi(ubs[k - r - n]) ? read_force(t->vars[k - r - n].num, "IISUBForce") : 0;
+    else if (k < r + n) force[k] = !infinite(lbs[k - r]) ? read_force(t->vars[k - r].num, "IISLBForce") : 0;
+    else force[k] = !infinite(ubs[k - r - n]) ? read_force(t->vars[k - r - n].num, "IISUBForce") : 0;
     if (force[k] == 0) set(k, false);
     in[k] = force[k] == 1;
   }

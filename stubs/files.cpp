@@ -48,20 +48,12 @@ bool write_text(const char *filename, const std::string &text) {
   return fclose(f) == 0 && ok;
 }
 
-std::string var_name(Model *m, size_t j) {
-  return m->vars[j].name.empty() ? "C" + std::to_string(j) : m->vars[j].name;
-}
-
 // GLPK accepts names of at most 255 characters without control characters.
 std::string glpk_name(std::string s) {
   if (s.size() > 255) s.resize(255);
   for (char &c : s)
     if ((unsigned char)c < 32 || c == 127) c = '_';
   return s;
-}
-
-bool infinite(double b) {
-  return std::fabs(b) >= BIG * (1 - 1e-9);
 }
 
 // ---- models through GLPK ----
@@ -90,7 +82,7 @@ glp_prob *to_glpk(Model *m) {
   std::vector<double> ar = {0};
   for (int i = 0; i < rows; i++) {
     const Constr &c = m->constrs[i];
-    glp_set_row_name(P, i + 1, glpk_name(c.name.empty() ? "R" + std::to_string(i) : c.name).c_str());
+    glp_set_row_name(P, i + 1, glpk_name(row_name(m, i)).c_str());
     if (c.sense == '=')
       glp_set_row_bnds(P, i + 1, GLP_FX, c.rhs, c.rhs);
     else if (infinite(c.rhs))

@@ -9,10 +9,6 @@
 
 namespace {
 
-bool infinite(double b) {             // bounds at or beyond +-1e20, with a small relative slack
-  return std::fabs(b) >= BIG * (1 - 1e-9);
-}
-
 template <class T> void put(T *p, T v) {
   if (p) *p = v;
 }
@@ -248,6 +244,18 @@ int get_unary_gc(Model *m, int gc, int type, int *xvarP, int *yvarP, double *aP)
 }  // namespace
 
 // ---- cross-file helpers ----
+
+bool infinite(double b) {
+  return std::fabs(b) >= BIG * (1 - 1e-9);
+}
+
+std::string var_name(Model *m, int j) {
+  return m->vars[j].name.empty() ? "C" + std::to_string(j) : m->vars[j].name;
+}
+
+std::string row_name(Model *m, int i) {
+  return m->constrs[i].name.empty() ? "R" + std::to_string(i) : m->constrs[i].name;
+}
 
 Model *model_new(Env *env) {
   Model *m = new Model();

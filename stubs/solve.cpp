@@ -32,7 +32,6 @@ std::string fmt(const char *f, ...) {
   return buf;
 }
 
-bool finite(double b) { return std::fabs(b) < BIG * (1 - 1e-9); }
 
 double coef(const Var &v, size_t k) { return k < v.obj.size() ? v.obj[k] : 0; }
 
@@ -115,13 +114,13 @@ void init(Run &r, Model *m, glp_prob *P, double t0) {
 // ---- the GLPK problem ----
 
 void col_bounds(glp_prob *P, int j, double lb, double ub) {
-  bool lo = finite(lb) || lb > 0, hi = finite(ub) || ub < 0;
+  bool lo = !infinite(lb) || lb > 0, hi = !infinite(ub) || ub < 0;
   int type = lo && hi ? (lb == ub ? GLP_FX : GLP_DB) : lo ? GLP_LO : hi ? GLP_UP : GLP_FR;
   glp_set_col_bnds(P, j, type, lo ? lb : 0, hi ? ub : 0);
 }
 
 void row_bounds(glp_prob *P, int i, char sense, double rhs) {
-  int type = !finite(rhs) ? GLP_FR : sense == '<' ? GLP_UP : sense == '>' ? GLP_LO : GLP_FX;
+  int type = infinite(rhs) ? GLP_FR : sense == '<' ? GLP_UP : sense == '>' ? GLP_LO : GLP_FX;
   glp_set_row_bnds(P, i, type, rhs, rhs);
 }
 
@@ -147,8 +146,8 @@ glp_prob *make_prob(Model *m, bool relax, int s) {
         lb = std::max(lb, 0.0);
         ub = std::min(ub, 1.0);
       }
-      if (finite(lb)) lb = std::ceil(lb - tol);
-      if (finite(ub)) ub = std::floor(ub + tol);
+      if (!infinite(lb)) lb = std::ceil(lb - tol);
+      if (!infinite(ub)) ub = std::floor(ub + tol);
     }
     col_bounds(P, j + 1, lb, ub);
   }

@@ -185,6 +185,9 @@ struct Model {
 #define CHECK_MODEL(m) do { if (!(m)) return error(NULL_ARGUMENT, "NULL model"); \
   if ((m)->running) return error(OPTIMIZATION_IN_PROGRESS, "Optimization in progress"); } while (0)
 
+bool infinite(double b);                      // a bound at or beyond +-1e20 (small relative slack)
+std::string var_name(Model *m, int j);        // the name, or C<j> for an unnamed variable
+std::string row_name(Model *m, int i);        // the name, or R<i> for an unnamed constraint
 Model *model_new(Env *env);                   // an empty model with its own env
 Model *model_copy(Model *src, Env *target);   // an updated copy (target NULL: src's env)
 void model_update(Model *m);                  // GRBupdatemodel: range columns, counts, solution reset
