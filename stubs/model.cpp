@@ -118,6 +118,15 @@ template <class T> void erase_marked(std::vector<T> &items, const std::vector<ch
   items.resize(w);
 }
 
+// GRBdel* of SOS, quadratic, general and nonlinear constraints.
+template <class T> int delete_items(Model *m, std::vector<T> &items, int num, const int *ind, const char *what) {
+  std::vector<char> del;
+  if (int e = marks(num, ind, items.size(), what, del)) return e;
+  erase_marked(items, del);
+  m->changed = true;
+  return 0;
+}
+
 // ---- remapping var indices after GRBdelvars (nw[j]: new index of var j, -1 when deleted) ----
 
 int remap(const std::vector<int> &nw, int j) {
@@ -711,11 +720,7 @@ EXPORT int GRBgetqconstr(Model *m, int index, int *numlnzP, int *lind, double *l
 
 EXPORT int GRBdelqconstrs(Model *m, int num, const int *ind) {
   CHECK_MODEL(m);
-  std::vector<char> del;
-  if (int e = marks(num, ind, m->qconstrs.size(), "quadratic constraints", del)) return e;
-  erase_marked(m->qconstrs, del);
-  m->changed = true;
-  return 0;
+  return delete_items(m, m->qconstrs, num, ind, "quadratic constraints");
 }
 
 // Adds to the quadratic objective; (i,j) and (j,i) are one term, kept in the order first given.
@@ -813,11 +818,7 @@ EXPORT int GRBgetsos(Model *m, int *nummembersP, int *types, int *beg, int *ind,
 
 EXPORT int GRBdelsos(Model *m, int num, const int *ind) {
   CHECK_MODEL(m);
-  std::vector<char> del;
-  if (int e = marks(num, ind, m->sos.size(), "SOS", del)) return e;
-  erase_marked(m->sos, del);
-  m->changed = true;
-  return 0;
+  return delete_items(m, m->sos, num, ind, "SOS");
 }
 
 // ---- objectives ----
@@ -915,11 +916,7 @@ EXPORT int GRBgetnlconstr(Model *m, int index, int *nnodesP, int *opcode, double
 
 EXPORT int GRBdelnlconstrs(Model *m, int num, const int *ind) {
   CHECK_MODEL(m);
-  std::vector<char> del;
-  if (int e = marks(num, ind, m->nlconstrs.size(), "nonlinear constraints", del)) return e;
-  erase_marked(m->nlconstrs, del);
-  m->changed = true;
-  return 0;
+  return delete_items(m, m->nlconstrs, num, ind, "nonlinear constraints");
 }
 
 // ---- general constraints ----
@@ -1152,9 +1149,5 @@ EXPORT int GRBgetgenconstrNL(Model *m, int gc, int *yvarP, int *nnodesP, int *op
 
 EXPORT int GRBdelgenconstrs(Model *m, int num, const int *ind) {
   CHECK_MODEL(m);
-  std::vector<char> del;
-  if (int e = marks(num, ind, m->genconstrs.size(), "general constraints", del)) return e;
-  erase_marked(m->genconstrs, del);
-  m->changed = true;
-  return 0;
+  return delete_items(m, m->genconstrs, num, ind, "general constraints");
 }
