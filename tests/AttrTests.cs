@@ -1,24 +1,15 @@
 // Tests of attributes (arrays, objectives, statistics, multiple objectives, errors) and of the JSON
 // solution, through the public API, running on the stand-in native library.
 using Gurobi;
+using static Helpers;
 using Xunit;
 
 public class AttrTests
 {
-  static GRBEnv Env()
-  {
-    var env = new GRBEnv(true);
-    env.OutputFlag = 0;
-    env.Start();
-    return env;
-  }
-
-  static int Code(System.Action a) => Assert.Throws<GRBException>(a).ErrorCode;
-
   [Fact]
   public void AttributeArraysReadAndSet()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar[] x = m.AddVars(4, GRB.CONTINUOUS);
     m.Set(GRB.DoubleAttr.UB, x, new double[] { 1, 2, 3, 4 });
@@ -37,7 +28,7 @@ public class AttrTests
   [Fact]
   public void SetObjectiveReadsBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 10, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 10, 0, GRB.CONTINUOUS, "y");
@@ -54,7 +45,7 @@ public class AttrTests
   [Fact]
   public void WrongClassAndMissingSolutionFail()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 1, GRB.CONTINUOUS, "x");
     m.Update();
@@ -66,7 +57,7 @@ public class AttrTests
   [Fact]
   public void StatisticsOfASmallModel()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 5, 1, GRB.INTEGER, "x");
     GRBVar y = m.AddVar(0, 5, 1, GRB.CONTINUOUS, "y");
@@ -83,7 +74,7 @@ public class AttrTests
   [Fact]
   public void MultipleObjectivesReadBackThroughObjNumber()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 10, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 10, 0, GRB.CONTINUOUS, "y");
@@ -103,7 +94,7 @@ public class AttrTests
   [Fact]
   public void JsonSolutionOfAnLP()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 4, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 4, 0, GRB.CONTINUOUS, "y");

@@ -1,18 +1,11 @@
 // Tests of derived models, ConvertToFixed, FeasRelax, IIS and tuning through the public API,
 // running on the stand-in native library.
 using Gurobi;
+using static Helpers;
 using Xunit;
 
 public class DerivedTests
 {
-  static GRBEnv Env()
-  {
-    var env = new GRBEnv(true);
-    env.OutputFlag = 0;
-    env.Start();
-    return env;
-  }
-
   // max 5x + 4y, 6x + 4y <= 24, x + 2y <= 6, x, y integer: MIP 20, LP bound 21.
   static GRBModel Mip(GRBEnv env)
   {
@@ -36,12 +29,10 @@ public class DerivedTests
     return m;
   }
 
-  static int Code(System.Action a) => Assert.Throws<GRBException>(a).ErrorCode;
-
   [Fact]
   public void FixedRelaxedAndDualModels()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Mip(env);
     Assert.Equal(10005, Code(() => m.FixedModel()));
     m.Optimize();
@@ -68,7 +59,7 @@ public class DerivedTests
   [Fact]
   public void FeasibilityAndFeasRelaxGiveLeastViolation()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Infeasible(env);
     using var feas = m.Feasibility();
     feas.Optimize();
@@ -84,7 +75,7 @@ public class DerivedTests
   [Fact]
   public void ComputeIISNamesTheConflict()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Infeasible(env);
     m.ComputeIIS();
     GRBConstr[] c = m.GetConstrs();
@@ -101,7 +92,7 @@ public class DerivedTests
   [Fact]
   public void ConvertToFixedLeavesAnLP()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Mip(env);
     m.Optimize();
     m.ConvertToFixed();
@@ -132,7 +123,7 @@ public class DerivedTests
   [Fact]
   public void TuneKeepsTheModelParameters()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Mip(env);
     m.Parameters.MIPGap = 0.01;
     m.Tune();
@@ -146,7 +137,7 @@ public class DerivedTests
   [Fact]
   public void SingleScenarioModelAppliesTheScenario()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 100, 1, GRB.CONTINUOUS, "x");
     GRBConstr c = m.AddConstr(x >= 1, "c");

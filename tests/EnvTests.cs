@@ -3,19 +3,12 @@
 using System;
 using System.IO;
 using Gurobi;
+using static Helpers;
 using Xunit;
 
 public class EnvTests
 {
   static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ext);
-
-  static GRBEnv QuietEnv()
-  {
-    var env = new GRBEnv(true);
-    env.Set(GRB.IntParam.OutputFlag, 0);
-    env.Start();
-    return env;
-  }
 
   [Fact]
   public void EnvironmentsCreatePlainWithLogFileAndEmptyThenStart()

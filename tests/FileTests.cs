@@ -4,19 +4,12 @@ using System;
 using System.IO;
 using System.Linq;
 using Gurobi;
+using static Helpers;
 using Xunit;
 
 public class FileTests
 {
   static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ext);
-
-  static GRBEnv Env()
-  {
-    var env = new GRBEnv(true);
-    env.OutputFlag = 0;
-    env.Start();
-    return env;
-  }
 
   // max 5x + 4y + 2, 6x + 4y <= 24, 1 <= x + 2y <= 6, x, y integer: 22 at x = 4, y = 0.
   static GRBModel Mip(GRBEnv env)
@@ -34,12 +27,10 @@ public class FileTests
     m.GetVars().Select(v => v.VarName).Concat(m.GetConstrs().Select(c => c.ConstrName))
       .OrderBy(s => s).ToArray();
 
-  static int Code(Action a) => Assert.Throws<GRBException>(a).ErrorCode;
-
   [Fact]
   public void ModelFilesWrittenAndReadBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Mip(env);
     foreach (string ext in new[] { ".lp", ".mps" })
     {
@@ -57,7 +48,7 @@ public class FileTests
   [Fact]
   public void SolutionStartJsonAndParameterFiles()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Mip(env);
     Assert.Equal(10005, Code(() => m.Write(TempFile(".sol"))));
     m.GetVarByName("y").Start = 1;
@@ -91,7 +82,7 @@ public class FileTests
   [Fact]
   public void BatchSubmitStatusJsonRetryAbortDiscard()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = Mip(env);
     string id = m.OptimizeBatch();
     using (var b = new GRBBatch(env, id))

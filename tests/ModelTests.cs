@@ -3,22 +3,13 @@
 // native solver library.
 using System;
 using Gurobi;
+using static Helpers;
 using Xunit;
 
 #pragma warning disable CS0618   // the Poly, Exp, Log, ... general constraints are marked obsolete
 
 public class ModelTests
 {
-  static GRBEnv Env()
-  {
-    var env = new GRBEnv(true);
-    env.OutputFlag = 0;
-    env.Start();
-    return env;
-  }
-
-  static int Code(Action a) => Assert.Throws<GRBException>(a).ErrorCode;
-
   static void SameTree(GRBNLExpr expected, GRBNLExpr actual)
   {
     expected.ToArrayRepr(out int[] eo, out object[] ed, out int[] ep);
@@ -31,7 +22,7 @@ public class ModelTests
   [Fact]
   public void RangesGetTheirColumnsAtUpdate()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 10, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 10, 0, GRB.CONTINUOUS, "y");
@@ -55,7 +46,7 @@ public class ModelTests
   [Fact]
   public void RemovalRenumbersAtUpdate()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar[] v = m.AddVars(4, GRB.CONTINUOUS);
     GRBConstr c0 = m.AddConstr(v[0] + v[1] <= 1, "c0");
@@ -79,7 +70,7 @@ public class ModelTests
   [Fact]
   public void CoefficientsChangeAndReadBackByRowAndColumn()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "y");
@@ -101,7 +92,7 @@ public class ModelTests
   [Fact]
   public void ItemsFoundByName()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "x");
     GRBConstr c = m.AddConstr(x <= 1, "cap");
@@ -120,7 +111,7 @@ public class ModelTests
   [Fact]
   public void QuadraticConstraintReadsBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "y");
@@ -138,7 +129,7 @@ public class ModelTests
   [Fact]
   public void SOSReadsBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar[] v = m.AddVars(3, GRB.CONTINUOUS);
     GRBSOS s = m.AddSOS(v, new[] { 1.0, 2, 4 }, GRB.SOS_TYPE2);
@@ -156,7 +147,7 @@ public class ModelTests
   [Fact]
   public void GeneralConstraintsOfEveryKindReadBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar r = m.AddVar(0, 9, 0, GRB.CONTINUOUS, "r");
     GRBVar x = m.AddVar(0, 9, 0, GRB.CONTINUOUS, "x");
@@ -248,7 +239,7 @@ public class ModelTests
   [Fact]
   public void NonlinearConstraintAndObjectiveReadBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "y");
@@ -269,7 +260,7 @@ public class ModelTests
   [Fact]
   public void ObjectivesReadBack()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 3, 0, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 3, 0, GRB.CONTINUOUS, "y");
@@ -295,8 +286,8 @@ public class ModelTests
   [Fact]
   public void CopiesIntoTheSameAndAnotherEnvKeepTheContent()
   {
-    using var env = Env();
-    using var other = Env();
+    using var env = QuietEnv();
+    using var other = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 4, 1, GRB.CONTINUOUS, "x");
     GRBVar y = m.AddVar(0, 4, 1, GRB.CONTINUOUS, "y");
@@ -323,7 +314,7 @@ public class ModelTests
   [Fact]
   public void VariableIndexOutOfRangeInNonlinearDataFails()
   {
-    using var env = Env();
+    using var env = QuietEnv();
     using var m = new GRBModel(env);
     GRBVar x = m.AddVar(0, 1, 0, GRB.CONTINUOUS, "x");
     m.Update();
