@@ -150,6 +150,14 @@ double lp_constant(const std::string &text) {
   return at == std::string::npos ? 0 : atof(text.c_str() + at + strlen(key));
 }
 
+// The same for the model name, on its first line ("Unknown" for a model without one).
+std::string lp_name(const std::string &text) {
+  const char *key = "\\* Problem: ";
+  if (text.compare(0, strlen(key), key) != 0) return "";
+  std::string name = text.substr(strlen(key), text.find(" *\\") - strlen(key));
+  return name == "Unknown" ? "" : name;
+}
+
 // GLPK's MPS files have no objective sense: a written maximization gets an OBJSENSE section, and a
 // read file loses its OBJSENSE section before GLPK sees it. Returns the sense the section gives.
 int strip_objsense(std::string &text) {
@@ -220,7 +228,10 @@ Model *read_model(Env *env, const char *filename, bool lp) {
   if (r == 0) {
     if (!lp && sense < 0) glp_set_obj_dir(P, GLP_MAX);
     m = from_glpk(env, P);
-    if (lp) m->objs[0].con += lp_constant(text);
+    if (lp) {
+      m->objs[0].con += lp_constant(text);
+      m->name = lp_name(text);
+    }
   }
   glp_delete_prob(P);
   return m;

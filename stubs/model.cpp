@@ -5,7 +5,9 @@
 
 #include <algorithm>
 #include <cmath>
+#include <cstdlib>
 #include <cstring>
+#include <strings.h>
 
 namespace {
 
@@ -201,6 +203,12 @@ int unary_gc(Model *m, int type, const char *name, int xvar, int yvar, double a,
   g.yvar = yvar;
   g.constant = a;
   g.options = options ? options : "";
+  // The options' Name=value pairs set the constraint's attributes of the same names.
+  static const char *const funcs[] = {"FuncPieces", "FuncPieceError", "FuncPieceLength", "FuncPieceRatio",
+                                      "FuncNonlinear"};
+  for (const char *p = g.options.c_str(); *(p += strspn(p, " \t,")); p += strcspn(p, " \t,"))
+    for (const char *f : funcs)
+      if (!strncasecmp(p, f, strlen(f)) && p[strlen(f)] == '=') g.num[f] = atof(p + strlen(f) + 1);
   return add_gc(m, g, name);
 }
 

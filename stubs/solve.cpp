@@ -17,7 +17,7 @@ EXPORT int GRBsetstrparam(Env *env, const char *name, const char *value);
 
 namespace {
 
-enum { POLLING = 0, MIP = 3, MIPSOL = 4, MIPNODE = 5, MESSAGE = 6, MULTIOBJ = 8 };
+enum { POLLING = 0, SIMPLEX = 2, MIP = 3, MIPSOL = 4, MIPNODE = 5, MESSAGE = 6, MULTIOBJ = 8 };
 
 double now() {
   return std::chrono::duration<double>(std::chrono::steady_clock::now().time_since_epoch()).count();
@@ -75,7 +75,7 @@ struct CbData {                               // what one callback call may read
   int where = 0;
   const char *msg = nullptr;                  // MSG_STRING
   const std::vector<double> *x = nullptr;     // MIPSOL_SOL, MIPNODE_REL, MULTIOBJ_SOL
-  double obj = UNDEF;                         // MIPSOL_OBJ
+  double obj = UNDEF;                         // MIPSOL_OBJ, SPX_OBJVAL
   int status = 0;                             // MIPNODE_STATUS, MULTIOBJ_STATUS
   int objcnt = 0;                             // MULTIOBJ_OBJCNT
 };
@@ -305,7 +305,11 @@ void rowgen(Run &r) {
   d.status = OPTIMAL;
   r.newrows.clear();
   call(r.m, d);
-  add_violated(r, take_rows(r), x);
+  std::vector<Row> rows = take_rows(r);
+  add_violated(r, rows, x);
+  for (const Row &w : rows) integral = integral && !(w.lazy && violated(w, x, r.feastol));
+  // A candidate that the callback stops the solve at is kept here: GLPK would record it later.
+  if (integral && (r.m->terminate || r.stoppass)) add_solution(r, x, d.obj, '*');
 }
 
 // User solutions (MIP starts, GRBcbsolution) handed to GLPK once they pass MIPSOL.
@@ -356,6 +360,24 @@ void glpk_cb(glp_tree *T, void *info) {
   }
 }
 
+// The sum of the bound violations (dual: of the wrongly signed reduced costs) of P's current basis.
+// GLPK gives a missing bound as -DBL_MAX or DBL_MAX.
+double infeasibility(glp_prob *P, bool dual) {
+  double sum = 0, dir = glp_get_obj_dir(P) == GLP_MAX ? -1 : 1;
+  int rows = glp_get_num_rows(P);
+  for (int k = 1; k <= rows + glp_get_num_cols(P); k++) {
+    bool row = k <= rows;
+    int i = row ? k : k - rows, st = row ? glp_get_row_stat(P, i) : glp_get_col_stat(P, i);
+    double v = row ? glp_get_row_prim(P, i) : glp_get_col_prim(P, i);
+    double lb = row ? glp_get_row_lb(P, i) : glp_get_col_lb(P, i);
+    double ub = row ? glp_get_row_ub(P, i) : glp_get_col_ub(P, i);
+    double dj = dir * (row ? glp_get_row_dual(P, i) : glp_get_col_dual(P, i));
+    if (!dual) sum += std::max(lb - v, 0.0) + std::max(v - ub, 0.0);
+    else sum += st == GLP_NL ? std::max(-dj, 0.0) : st == GLP_NU ? std::max(dj, 0.0) : st == GLP_NF ? std::fabs(dj) : 0;
+  }
+  return sum;
+}
+
 // ---- solving ----
 
 int lp_loop(Run &r) {
@@ -374,6 +396,12 @@ int lp_loop(Run &r) {
     s.it_lim = (int)std::min(its, 1000.0);
     s.tm_lim = (int)std::min(left * 1000 + 1, 1e9);
     int ret = glp_simplex(r.P, &s);
+    if (r.cbs && !r.mip) {
+      CbData d = cbdata(r, SIMPLEX);
+      d.obj = glp_get_obj_val(r.P);
+      call(r.m, d);
+      if (r.m->terminate) return INTERRUPTED;
+    }
     if (ret == GLP_EITLIM) {
       if (r.cbs) {
         CbData d = cbdata(r, POLLING);
@@ -914,10 +942,12 @@ EXPORT int GRBgetcbwhatinfo(void *cbdata, int what, int *typeP, int *sizeP) {
   return type < 0 ? error(INVALID_ARGUMENT, "Unknown callback what code %d", what) : 0;
 }
 
-// A scalar of the MIP, MIPSOL, MIPNODE or MULTIOBJ callback; false when the stand-in has none.
+// A scalar of the SIMPLEX, MIP, MIPSOL, MIPNODE or MULTIOBJ callback; false when the stand-in has none.
 static bool cb_value(const CbData &d, int what, double &v) {
-  enum { OBJBST, OBJBND, NODCNT, SOLCNT, CUTCNT, NODLFT, ITRCNT, OPENSC, PHASE, OBJ, STATUS, OBJCNT, GAP, TIME };
+  enum { OBJBST, OBJBND, NODCNT, SOLCNT, CUTCNT, NODLFT, ITRCNT, OPENSC, PHASE, OBJ, STATUS, OBJCNT, GAP, TIME,
+         PRIMINF, DUALINF, ISPERT };
   static const std::map<int, int> meaning = {
+    {2000, ITRCNT}, {2001, OBJ}, {2002, PRIMINF}, {2003, DUALINF}, {2004, ISPERT},
     {3000, OBJBST}, {3001, OBJBND}, {3002, NODCNT}, {3003, SOLCNT}, {3004, CUTCNT}, {3005, NODLFT},
     {3006, ITRCNT}, {3007, OPENSC}, {3008, PHASE}, {4002, OBJ}, {4003, OBJBST}, {4004, OBJBND},
     {4005, NODCNT}, {4006, SOLCNT}, {4007, OPENSC}, {4008, PHASE}, {5001, STATUS}, {5003, OBJBST},
@@ -941,6 +971,9 @@ static bool cb_value(const CbData &d, int what, double &v) {
     case STATUS: v = d.status; break;
     case OBJCNT: v = d.objcnt; break;
     case GAP: v = mipgap(best(r), r.bound); break;
+    case PRIMINF: v = infeasibility(r.P, false); break;
+    case DUALINF: v = infeasibility(r.P, true); break;
+    case ISPERT: v = 0; break;                       // GLPK's simplex does not perturb
     default: v = now() - r.t0; break;
   }
   return true;

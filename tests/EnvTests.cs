@@ -29,6 +29,8 @@ public class EnvTests
     empty.Set(GRB.IntParam.Threads, 2);
     empty.Start();
     Assert.Equal(2, empty.Get(GRB.IntParam.Threads));
+    using var alsoEmpty = new GRBEnv(false);          // the argument's value does not matter
+    Assert.Equal(GRB.Error.INVALID_ARGUMENT, Code(() => new GRBModel(alsoEmpty)));
   }
 
   [Fact]

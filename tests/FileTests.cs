@@ -15,6 +15,7 @@ public class FileTests
   static GRBModel Mip(GRBEnv env)
   {
     var m = new GRBModel(env);
+    m.ModelName = "files";
     GRBVar x = m.AddVar(0, 10, 0, GRB.INTEGER, "x");
     GRBVar y = m.AddVar(0, 10, 0, GRB.INTEGER, "y");
     m.AddConstr(6 * x + 4 * y <= 24, "c0");
@@ -41,6 +42,7 @@ public class FileTests
       read.Optimize();
       Assert.Equal(22, read.ObjVal, 6);
       Assert.Equal(Names(m), Names(read));
+      Assert.Equal("files", read.ModelName);
     }
     Assert.Equal(10012, Code(() => new GRBModel(env, TempFile(".lp"))));
   }

@@ -166,7 +166,7 @@ public class ModelTests
     g[6] = m.AddGenConstrIndicator(b, 0, ind, GRB.LESS_EQUAL, 3, "ind");
     g[7] = m.AddGenConstrPWL(x, y, new[] { 0.0, 1, 2 }, new[] { 0.0, 1, 4 }, "pwl");
     g[8] = m.AddGenConstrPoly(x, y, new[] { 1.0, 0, 2 }, "poly", "");
-    g[9] = m.AddGenConstrExp(x, y, "exp", "");
+    g[9] = m.AddGenConstrExp(x, y, "exp", "FuncPieces=-1 FuncPieceError=0.01");
     g[10] = m.AddGenConstrExpA(x, y, 3, "expa", "");
     g[11] = m.AddGenConstrLog(x, y, "log", "");
     g[12] = m.AddGenConstrLogA(x, y, 10, "loga", "");
@@ -180,6 +180,7 @@ public class ModelTests
     Assert.Equal(19, m.NumGenConstrs);
     g[13].FuncPieces = 7;
     Assert.Equal((GRB.GENCONSTR_POW, "pow", 7), (g[13].GenConstrType, g[13].GenConstrName, g[13].FuncPieces));
+    Assert.Equal((-1, 0.01), (g[9].FuncPieces, g[9].FuncPieceError));
 
     m.GetGenConstrMax(g[0], out GRBVar res, out GRBVar[] args, out double k);
     Assert.True(res.SameAs(r) && args.Length == 2 && args[1].SameAs(y) && k == 1.5);

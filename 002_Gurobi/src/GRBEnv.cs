@@ -1148,16 +1148,9 @@ namespace Gurobi {
       int error;
 
       // An empty environment is only allocated and not started, so parameters can be set first and
-      // Start called afterwards. The other branch loads and starts the environment in one call
-      // with no log file name. Both calls pass the same leading numeric arguments.
-      if (empty)
-        error = GurobiDLL.GRBemptyenvadvinternal(out env, 3, 14, 0, 0, null, null,
-                                          null, null, null, null, System.IntPtr.Zero);
-      else
-        error = GurobiDLL.GRBloadenvadv(out env, null, 3, 14, 0, 0, null, null,
-                                 null, null, -9999999, -1, null, null,
-                                 null, System.IntPtr.Zero, null,
-                                 System.IntPtr.Zero);
+      // Start called afterwards.
+      error = GurobiDLL.GRBemptyenvadvinternal(out env, 3, 14, 0, 0, null, null,
+                                        null, null, null, null, System.IntPtr.Zero);
 
       // ErrorMsg is read from the env field the native call wrote. If creation failed early, that
       // handle may be zero and the message may be empty.
