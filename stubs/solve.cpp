@@ -373,7 +373,8 @@ double infeasibility(glp_prob *P, bool dual) {
     double ub = row ? glp_get_row_ub(P, i) : glp_get_col_ub(P, i);
     double dj = dir * (row ? glp_get_row_dual(P, i) : glp_get_col_dual(P, i));
     if (!dual) sum += std::max(lb - v, 0.0) + std::max(v - ub, 0.0);
-    else sum += st == GLP_NL ? std::max(-dj, 0.0) : st == GLP_NU ? std::max(dj, 0.0) : st == GLP_NF ? std::fabs(dj) : 0;
+    else if (st == GLP_NL || st == GLP_NU) sum += std::max(st == GLP_NL ? -dj : dj, 0.0);
+    else if (st == GLP_NF) sum += std::fabs(dj);
   }
   return sum;
 }
