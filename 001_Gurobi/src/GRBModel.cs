@@ -2299,7 +2299,7 @@ namespace Gurobi
             {
                 throw new GRBException("Failed to copy model", error);
             }
-            genv = xmodel.genv;
+            genv = (targetenv == null) ? xmodel.genv : targetenv;
             // Parameters come from GetEnv() of the new copy, not of xmodel.
             parameters = new EnvParameters(GetEnv());
 
