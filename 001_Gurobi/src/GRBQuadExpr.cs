@@ -254,7 +254,7 @@ namespace Gurobi {
         }
         vars1 = new List<GRBVar>(var1);
         vars2 = new List<GRBVar>(var2);
-        coeffs = new List<double>(coeff);
+        coeffs = new List<double>(coeff).GetRange(0, len);
         return;
       }
       if (start == 0 && end == var1.Length) {
@@ -263,7 +263,9 @@ namespace Gurobi {
             coeffs.Add(1.0);
           }
         } else {
-          coeffs.AddRange(coeff);
+          for (int i = 0; i < end; i++) {
+            coeffs.Add(coeff[i]);
+          }
         }
         vars1.AddRange(var1);
         vars2.AddRange(var2);
