@@ -1154,8 +1154,12 @@ namespace Gurobi {
 
       // ErrorMsg is read from the env field the native call wrote. If creation failed early, that
       // handle may be zero and the message may be empty.
-      if (error != 0)
-        throw new GRBException(ErrorMsg, error);
+      if (error != 0) {
+        string msg = ErrorMsg;
+        if (env != IntPtr.Zero)
+          GurobiDLL.GRBfreeenv(env);
+        throw new GRBException(msg, error);
+      }
     }
 
     /// <summary>
@@ -1183,7 +1187,10 @@ namespace Gurobi {
       // Failure leaves the object without a usable environment. The constructor throws rather than
       // returning a half-built wrapper.
       if (error != 0) {
-        throw new GRBException(ErrorMsg, error);
+        string msg = ErrorMsg;
+        if (env != IntPtr.Zero)
+          GurobiDLL.GRBfreeenv(env);
+        throw new GRBException(msg, error);
       }
     }
 
