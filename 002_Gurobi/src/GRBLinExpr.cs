@@ -90,11 +90,11 @@ namespace Gurobi
     {
       // Merges the continuation chain into this object so coeffs, vars and constant describe the
       // whole expression; every reader calls this first.
-      if (continuation != null) // The chain needs to be flattened.
+      if ((object)continuation != null) // The chain needs to be flattened.
       {
         int count = 0;
         List<GRBLinExpr> backwards_chain = new List<GRBLinExpr>();
-        for (GRBLinExpr le = this; le != null; le = le.continuation)
+        for (GRBLinExpr le = this; (object)le != null; le = le.continuation)
         {
           count += le.coeffs.Count;
           backwards_chain.Add(le);
