@@ -336,6 +336,7 @@ namespace Gurobi
             if (obj != null && obj.Length < num) num = obj.Length;
             if (type != null && type.Length < num) num = type.Length;
             if (col != null && col.Length < num) num = col.Length;
+            if (name != null && name.Length < num) num = name.Length;
 
             if (num == 0)
             {
@@ -1051,7 +1052,7 @@ namespace Gurobi
 
             // Negative row or column numbers cover handles that were never added, are still
             // pending, or were marked removed.
-            if (c == null || c.rowno < 0 || v.Equals(null) || v.colno < 0)
+            if (c == null || c.rowno < 0 || Object.ReferenceEquals(v, null) || v.colno < 0)
             {
                 throw new GRBException("Not in the model", 20001);
             }
