@@ -1491,9 +1491,9 @@ public partial class GRBModel : IDisposable
     if (error != 0 || cmodel == IntPtr.Zero)
       throw new GRBException("Failed to copy model", error);
 
-    // The copy records the source model's environment object, and the model count is increased on
-    // that same object.
-    genv = xmodel.genv;
+    // The copy records the target environment object when one is given, else the source model's,
+    // and the model count is increased on that same object.
+    genv = (targetenv == null) ? xmodel.genv : targetenv;
     parameters = new EnvParameters(GetEnv());
 
     populate(false);
@@ -1961,9 +1961,9 @@ public partial class GRBModel : IDisposable
           throw new GRBException("Variable not in model", 20001);
         // A penalty array shorter than vlen leaves the remaining listed variables at the default
         // penalty, so they do not fail.
-        if (k < lbpen.Length)
+        if (lbpen != null && k < lbpen.Length)
           vlb[i] = lbpen[k];
-        if (k < ubpen.Length)
+        if (ubpen != null && k < ubpen.Length)
           vub[i] = ubpen[k];
       }
     }
@@ -1984,7 +1984,7 @@ public partial class GRBModel : IDisposable
         int i = xconstrs[k].rowno;
         if (i < 0 || i >= rows)
           throw new GRBException("Constraint not in model", 20001);
-        if (k < rhspen.Length)
+        if (rhspen != null && k < rhspen.Length)
           colub[i] = rhspen[k];
       }
     }
