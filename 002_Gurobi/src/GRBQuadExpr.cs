@@ -318,13 +318,14 @@ namespace Gurobi
                 }
                 this.vars1 = new List<GRBVar>(var1);
                 this.vars2 = new List<GRBVar>(var2);
+                if (coeff.Length != len) Array.Resize(ref coeff, len);
                 this.coeffs = new List<double>(coeff);
             }
             else if (start == 0 && end == var1.Length)
             {
                 //Append the vars and coeffs if no specific subrows were requested
                 if (coeff == null) { for (int i = 0; i < end; i++) this.coeffs.Add(1); }
-                else this.coeffs.AddRange(coeff);
+                else { for (int i = 0; i < end; i++) this.coeffs.Add(coeff[i]); }
                 this.vars1.AddRange(var1);
                 this.vars2.AddRange(var2);
             }
