@@ -354,15 +354,15 @@ namespace Gurobi
                 type == null &&
                 col == null)
             {
-                // At least one bound, objective, type or column array must be given, because only
-                // these set the batch size; a name array alone is rejected.
+                // At least one bound, objective, type or column array must be given; a name array
+                // alone is rejected.
                 throw new GRBException("Invalid arguments",
                                        GRB.ERROR_INVALID_ARGUMENT);
             }
             int    i;
-            // The batch length is the shortest non-null array among bounds, objective, types and
-            // columns; the name array is not measured. With lb of length 5 and type of length 3,
-            // three variables are added.
+            // The batch length is the shortest non-null array among bounds, objective, types,
+            // columns and names. With lb of length 5 and type of length 3, three variables are
+            // added.
             int    len = Int32.MaxValue;
             
             if (lb != null && lb.Length < len) len = lb.Length;
@@ -370,6 +370,7 @@ namespace Gurobi
             if (obj != null && obj.Length < len) len = obj.Length;
             if (type != null && type.Length < len) len = type.Length;
             if (col != null && col.Length < len) len = col.Length;
+            if (name != null && name.Length < len) len = name.Length;
             // An empty non-null array makes len 0, and the method returns an empty result with no
             // native call.
             if (len == 0)
@@ -1093,7 +1094,7 @@ namespace Gurobi
             // Remove or still at -1 is rejected before the native call.
             var crowno = c.rowno;
             if (crowno < 0 ||
-                v.Equals(null) ||
+                ReferenceEquals(v, null) ||
                 v.colno < 0)
             {
                 throw new GRBException("Not in the model",

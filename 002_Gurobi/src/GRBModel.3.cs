@@ -318,8 +318,8 @@ namespace Gurobi
                 throw new GRBException("Model not loaded", 20003);
             }
 
-            // All-null input is rejected because it would leave num at Int32.MaxValue. name is not
-            // counted, so names alone are not enough.
+            // All-null input is rejected because it would leave num at Int32.MaxValue. Names alone
+            // are not enough.
             if (obj == null && lb == null && ub == null &&
                 obj == null && type == null && col == null)
             {
