@@ -3058,12 +3058,13 @@ namespace Gurobi
                     {
                         throw new GRBException("Variable not in model", 20001);
                     }
-                    // A penalty array shorter than xvars leaves later entries at infinity: with 3
-                    // variables and lbpen of length 2, the third lower bound stays unrelaxed.
-                    if (j < lbpen.Length) clbpen[i] = lbpen[j];
+                    // A penalty array shorter than xvars, or none, leaves later entries at
+                    // infinity: with 3 variables and lbpen of length 2, the third lower bound stays
+                    // unrelaxed.
+                    if (lbpen != null && j < lbpen.Length) clbpen[i] = lbpen[j];
                     // If a variable is listed twice, the later position's penalty overwrites the
                     // earlier one.
-                    if (j < ubpen.Length) cubpen[i] = ubpen[j];
+                    if (ubpen != null && j < ubpen.Length) cubpen[i] = ubpen[j];
                 }
             }
             // A zero clen leaves crhspen null, so no linear constraint is relaxed.
@@ -3102,7 +3103,7 @@ namespace Gurobi
                     }
                     // Entries past the end of rhspen stay at infinity; a repeated constraint takes
                     // the last penalty given for it.
-                    if (j < rhspen.Length) crhspen[i] = rhspen[j];
+                    if (rhspen != null && j < rhspen.Length) crhspen[i] = rhspen[j];
                 }
             }
             // A one-element array that receives the relaxation's objective value from the native
