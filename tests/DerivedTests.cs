@@ -70,6 +70,9 @@ public class DerivedTests
     Assert.Equal(GRB.Status.OPTIMAL, m.Status);
     Assert.Equal(7, m.ObjVal, 6);
     Assert.Equal(10024, Code(() => m.FeasRelax(1, true, true, false)));
+    using var only = Infeasible(env);   // only upper bounds relaxed; no lower or right-hand-side penalties
+    only.Update();
+    Assert.Equal(3, only.FeasRelax(0, true, only.GetVars(), null, new[] { 1.0, 1.0 }, only.GetConstrs(), null), 6);
   }
 
   [Fact]

@@ -78,6 +78,7 @@ public class ModelTests
     GRBConstr d = m.AddConstr(2 * x >= 0, "d");
     m.ChgCoeff(c, y, 3);
     m.ChgCoeffs(new[] { d, d }, new[] { y, x }, new[] { 5.0, 0.0 });
+    Assert.Equal(20001, Code(() => m.ChgCoeff(c, null, 1)));
     m.Update();
 
     Assert.Equal(new[] { 2.0, 3.0, 0.0 }, new[] { m.GetCoeff(c, x), m.GetCoeff(c, y), m.GetCoeff(d, x) });
@@ -98,9 +99,11 @@ public class ModelTests
     GRBConstr c = m.AddConstr(x <= 1, "cap");
     GRBConstr[] d = m.AddConstrs(new GRBLinExpr[] { x, 2 * x }, new[] { '>', '<' }, new[] { 0.0, 3.0 }, new[] { "d0", "d1" });
     GRBNLConstr n = m.AddNLConstr(GRBNLExpr.Sin(x.nl) <= 0.5, "wave");
+    Assert.Equal(2, m.AddVars(new double[3], null, null, null, new[] { "a", "b" }).Length);
     m.Update();
 
     Assert.True(m.GetVarByName("x").SameAs(x));
+    Assert.Equal(3, m.NumVars);
     Assert.True(m.GetConstrByName("cap").SameAs(c));
     Assert.True(m.GetConstrByName("d1").SameAs(d[1]) && d[1].RHS == 3 && d[1].Sense == '<');
     Assert.Same(n, m.GetNLConstrByName("wave"));
@@ -124,6 +127,10 @@ public class ModelTests
     Assert.True(e.GetVar1(0).SameAs(x) && e.GetVar2(0).SameAs(y) && e.GetCoeff(0) == 1);
     Assert.True(e.GetVar1(1).SameAs(x) && e.GetVar2(1).SameAs(x) && e.GetCoeff(1) == 2);
     Assert.Equal(("q", '<', 4.0), (q.QCName, q.Get(GRB.CharAttr.QCSense), q.QCRHS));
+    var t = new GRBQuadExpr();   // coefficient arrays longer than the variables: only the first ones count
+    t.AddTerms(new[] { 1.0, 2, 9 }, new[] { x, y }, new[] { x, y });
+    t.AddTerms(new[] { 3.0, 4, 9 }, new[] { x, y }, new[] { y, y });
+    Assert.Equal((4, 3.0), (t.Size, t.GetCoeff(2)));
   }
 
   [Fact]
