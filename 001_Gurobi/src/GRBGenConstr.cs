@@ -77,7 +77,7 @@ namespace Gurobi
         public string Get(GRB.StringAttr attr)
         {
             if (_index < 0 || _model == null)
-                throw new GRBException(20001);
+                throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int status = GRB.checkattrsize(_model, attr.ToString(), 5);
             if (status != 0)
@@ -101,7 +101,7 @@ namespace Gurobi
         public int Get(GRB.IntAttr attr)
         {
             if (_index < 0 || _model == null)
-                throw new GRBException(20001);
+                throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int status = GRB.checkattrsize(_model, attr.ToString(), 5);
             if (status != 0)
@@ -122,7 +122,7 @@ namespace Gurobi
         public double Get(GRB.DoubleAttr attr)
         {
             if (_index < 0 || _model == null)
-                throw new GRBException(20001);
+                throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int status = GRB.checkattrsize(_model, attr.ToString(), 5);
             if (status != 0)
@@ -143,7 +143,7 @@ namespace Gurobi
         public void Set(GRB.StringAttr attr, string newvalue)
         {
             if (_index < 0 || _model == null)
-                throw new GRBException(20001);
+                throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int status = GRB.checkattrsize(_model, attr.ToString(), 5);
             if (status != 0)
@@ -162,7 +162,7 @@ namespace Gurobi
         public void Set(GRB.IntAttr attr, int newvalue)
         {
             if (_index < 0 || _model == null)
-                throw new GRBException(20001);
+                throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int status = GRB.checkattrsize(_model, attr.ToString(), 5);
             if (status != 0)
@@ -181,7 +181,7 @@ namespace Gurobi
         public void Set(GRB.DoubleAttr attr, double newvalue)
         {
             if (_index < 0 || _model == null)
-                throw new GRBException(20001);
+                throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int status = GRB.checkattrsize(_model, attr.ToString(), 5);
             if (status != 0)

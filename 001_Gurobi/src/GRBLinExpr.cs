@@ -240,7 +240,7 @@ namespace Gurobi
         {
             flatten();
             if (i < 0 || i >= coeffs.Count)
-                throw new GRBException("Index i out of range", 10006);
+                throw new GRBException("Index i out of range", GRB.Error.INDEX_OUT_OF_RANGE);
             else
                 return vars[i];
         }
@@ -252,7 +252,7 @@ namespace Gurobi
         {
             flatten();
             if (i < 0 || i >= coeffs.Count)
-                throw new GRBException("Index i out of range", 10006);
+                throw new GRBException("Index i out of range", GRB.Error.INDEX_OUT_OF_RANGE);
             else
                 return coeffs[i];
         }
@@ -322,12 +322,12 @@ namespace Gurobi
             if (start < 0 || (coeff != null && finish > coeff.Length) ||
                               (var == null || finish > var.Length))
             {
-                throw new GRBException("Invalid arguments", 10003);
+                throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
             }
             //check if lengths are equal
             if (coeff != null && coeff.Length != var.Length)
             {
-                throw new GRBException("Arrays have to be of equal length", 10003);
+                throw new GRBException("Arrays have to be of equal length", GRB.Error.INVALID_ARGUMENT);
             }
 
             if (coeffs.Count == 0 && start == 0 && len == var.Length) //if we add all elements

@@ -97,7 +97,7 @@ public partial class GRBModel : IDisposable
       }
 
       if (ind < 0) {
-        throw new GRBException("Variable not in model", 20001);
+        throw new GRBException("Variable not in model", GRB.Error.NOT_IN_MODEL);
       }
 
       return vars[ind];
@@ -134,7 +134,7 @@ public partial class GRBModel : IDisposable
       }
 
       if (ind < 0) {
-        throw new GRBException("Constraint not in model", 20001);
+        throw new GRBException("Constraint not in model", GRB.Error.NOT_IN_MODEL);
       }
 
       return constrs[ind];
@@ -185,7 +185,7 @@ public partial class GRBModel : IDisposable
       }
 
       if (ind < 0) {
-        throw new GRBException("NL constraint not in model", 20001);
+        throw new GRBException("NL constraint not in model", GRB.Error.NOT_IN_MODEL);
       }
 
       return nlconstrs[ind];
@@ -288,7 +288,7 @@ public partial class GRBModel : IDisposable
        {
          numqnz = Get(GRB.IntAttr.NumQNZs);
          if (numqnz > 0)
-             throw new GRBException("Objective is quadratic", 10005);
+             throw new GRBException("Objective is quadratic", GRB.Error.DATA_NOT_AVAILABLE);
        }
 
        return expr;
@@ -311,7 +311,7 @@ public partial class GRBModel : IDisposable
       int pebj = 0;
       int i = v.colno;
       if (i < 0 || i >= cols) {
-        throw new GRBException("Not in the model", 20001);
+        throw new GRBException("Not in the model", GRB.Error.NOT_IN_MODEL);
       }
 
       error = GurobiDLL.GRBgetpwlobj(cmodel, i, out pebj, null, null);
@@ -325,7 +325,7 @@ public partial class GRBModel : IDisposable
       }
 
       if (x.Length < pebj || y.Length < pebj) {
-        throw new GRBException("Array too short", 10003);
+        throw new GRBException("Array too short", GRB.Error.INVALID_ARGUMENT);
       }
 
       error = GurobiDLL.GRBgetpwlobj(cmodel, i, out pebj, x, y);
@@ -393,7 +393,7 @@ public partial class GRBModel : IDisposable
       {
         int varind = expr.GetVar(i).colno;
         if (varind < 0)
-          throw new GRBException("Variable not in model", 20001);
+          throw new GRBException("Variable not in model", GRB.Error.NOT_IN_MODEL);
         obj[varind] += expr.GetCoeff(i);
       }
 
@@ -435,7 +435,7 @@ public partial class GRBModel : IDisposable
           qcol[i] = qexpr.GetVar2(i).colno;
 
           if (qrow[i] < 0 || qcol[i] < 0)
-            throw new GRBException("Variable not in model", 20001);
+            throw new GRBException("Variable not in model", GRB.Error.NOT_IN_MODEL);
 
           qval[i] = qexpr.GetCoeff(i);
         }
@@ -489,7 +489,7 @@ public partial class GRBModel : IDisposable
         val[i] = obje.GetCoeff(i);
 
         if (ind[i] < 0)
-          throw new GRBException("Variable not in model", 20001);
+          throw new GRBException("Variable not in model", GRB.Error.NOT_IN_MODEL);
       }
 
       error = GurobiDLL.GRBsetobjectiven(cmodel, index, priority, weight, abstol, reltol, name, constval, n, ind, val);
@@ -514,12 +514,12 @@ public partial class GRBModel : IDisposable
       int i = v.colno;
 
       if (i < 0)
-        throw new GRBException("Not in the model", 20001);
+        throw new GRBException("Not in the model", GRB.Error.NOT_IN_MODEL);
 
       /* Make sure that the required parameters are non-null */
       if (x == null || y == null)
       {
-        throw new GRBException("Null arrays", 10002);
+        throw new GRBException("Null arrays", GRB.Error.NULL_ARGUMENT);
       }
 
       int npt = x.Length;
@@ -527,7 +527,7 @@ public partial class GRBModel : IDisposable
         npt = y.Length;
       }
       if (npt <= 0) {
-        throw new GRBException("Empty arrays", 10003);
+        throw new GRBException("Empty arrays", GRB.Error.INVALID_ARGUMENT);
       }
 
       error = GurobiDLL.GRBsetpwlobj(cmodel, i, npt, x, y);
@@ -546,7 +546,7 @@ public partial class GRBModel : IDisposable
     /// </param>
     public void SetNLObj(GRBNLExpr expr) {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
     
       int[] opcode;
@@ -586,23 +586,23 @@ public partial class GRBModel : IDisposable
     /// </param>
     public void SetNLObj(int[] opcode, double[] data, int[] parent) {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       if (opcode == null || opcode.Length <= 0) {
-        throw new GRBException("Empty opcode array", 10003);
+        throw new GRBException("Empty opcode array", GRB.Error.INVALID_ARGUMENT);
       }
 
       int nnz = opcode.Length;
 
       if (data == null || data.Length <= 0) {
-        throw new GRBException("Empty data array", 10003);
+        throw new GRBException("Empty data array", GRB.Error.INVALID_ARGUMENT);
       }
 
       nnz = Math.Min(nnz, data.Length);
 
       if (parent == null || parent.Length <= 0) {
-        throw new GRBException("Empty parent array", 10003);
+        throw new GRBException("Empty parent array", GRB.Error.INVALID_ARGUMENT);
       }
 
       nnz = Math.Min(nnz, parent.Length);
@@ -647,7 +647,7 @@ public partial class GRBModel : IDisposable
     /// </param>
     public void GetNLObj(out int nnodes, int[] opcode, double[] data, int[] parent) {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       int error = GurobiDLL.GRBgetnlobj(cmodel, out nnodes, null, null, null);
@@ -660,7 +660,7 @@ public partial class GRBModel : IDisposable
       }
 
       if (opcode.Length < nnodes || data.Length < nnodes || parent.Length < nnodes) {
-        throw new GRBException("Array too short", 10003);
+        throw new GRBException("Array too short", GRB.Error.INVALID_ARGUMENT);
       }
 
       error = GurobiDLL.GRBgetnlobj(cmodel, out nnodes, opcode, data, parent);
@@ -676,7 +676,7 @@ public partial class GRBModel : IDisposable
     /// </returns>
     public GRBNLExpr GetNLObj() {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       int nnz;
@@ -715,7 +715,7 @@ public partial class GRBModel : IDisposable
     /// </summary>
     public void DelNLObj() {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       int error = GurobiDLL.GRBdelnlobj(cmodel);
@@ -804,24 +804,24 @@ public partial class GRBModel : IDisposable
     public GRBNLConstr AddNLConstr(int[] opcode, double[] data, int[] parent,
         char sense, double rhs, string name) {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       if (opcode == null || opcode.Length <= 0) {
-        throw new GRBException("Empty opcode array", 10003);
+        throw new GRBException("Empty opcode array", GRB.Error.INVALID_ARGUMENT);
       }
 
       // nnz is the length of the arrays
       int nnz = opcode.Length;
 
       if (data == null || data.Length <= 0) {
-        throw new GRBException("Empty data array", 10003);
+        throw new GRBException("Empty data array", GRB.Error.INVALID_ARGUMENT);
       }
 
       nnz = Math.Min(nnz, data.Length);
 
       if (parent == null || parent.Length <= 0) {
-        throw new GRBException("Empty parent array", 10003);
+        throw new GRBException("Empty parent array", GRB.Error.INVALID_ARGUMENT);
       }
 
       nnz = Math.Min(nnz, parent.Length);
@@ -877,11 +877,11 @@ public partial class GRBModel : IDisposable
     public void GetNLConstrLHS(GRBNLConstr nlc, out int nnodes, int[] opcode,
         double[] data, int[] parent) {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       if (nlc.index < 0) {
-        throw new GRBException("NL constraint not in model", 20001);
+        throw new GRBException("NL constraint not in model", GRB.Error.NOT_IN_MODEL);
       }
 
       int error = GurobiDLL.GRBgetnlconstr(cmodel, nlc.index, out nnodes, null, 
@@ -895,7 +895,7 @@ public partial class GRBModel : IDisposable
       }
 
       if (opcode.Length < nnodes || data.Length < nnodes || parent.Length < nnodes) {
-        throw new GRBException("Array too short", 10003);
+        throw new GRBException("Array too short", GRB.Error.INVALID_ARGUMENT);
       }
 
       error = GurobiDLL.GRBgetnlconstr(cmodel, nlc.index, out nnodes, opcode, data, parent);
@@ -916,11 +916,11 @@ public partial class GRBModel : IDisposable
     /// </returns>
     public GRBNLExpr GetNLConstrLHS(GRBNLConstr nlc) {
       if (cmodel == IntPtr.Zero) {
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
       }
 
       if (nlc.index < 0) {
-        throw new GRBException("NL constraint not in model", 20001);
+        throw new GRBException("NL constraint not in model", GRB.Error.NOT_IN_MODEL);
       }
 
       int nnz;
@@ -1087,7 +1087,7 @@ public partial class GRBModel : IDisposable
       if (hasPendingDeletions()) {
         throw new GRBException(
             "Error: model has pending changes, not supported for convertToFixed()",
-            10024);
+            GRB.Error.NOT_SUPPORTED);
       }
       int error = GurobiDLL.GRBconverttofixed(cmodel);
       if (error != 0) {

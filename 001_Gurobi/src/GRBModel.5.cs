@@ -986,7 +986,7 @@ namespace Gurobi
         {
             // Make sure model is loaded
             if (cmodel == IntPtr.Zero)
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
             int error = GurobiDLL.GRBprefetchattr(cmodel, attrname);
             if (error != 0)
@@ -1086,7 +1086,7 @@ namespace Gurobi
 
             // Make sure model is loaded
             if (cmodel == IntPtr.Zero)
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
             int error;
             if (type == 0)
@@ -1201,7 +1201,7 @@ namespace Gurobi
 
             // Make sure model is loaded
             if (cmodel == IntPtr.Zero)
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
             if (type == 0)
             {
@@ -1260,7 +1260,7 @@ namespace Gurobi
                             int iind = arr[j].colno;
                             if (iind < 0)
                             {
-                                throw new GRBException("Not in the model", 20001);
+                                throw new GRBException("Not in the model", GRB.Error.NOT_IN_MODEL);
                             }
                             ind[i++] = iind;
                         }
@@ -1278,7 +1278,7 @@ namespace Gurobi
                                 int iind = arr[j1, j2].colno;
                                 if (iind < 0)
                                 {
-                                    throw new GRBException("Not in the model", 20001);
+                                    throw new GRBException("Not in the model", GRB.Error.NOT_IN_MODEL);
                                 }
                                 ind[i++] = iind;
                             }
@@ -1299,7 +1299,7 @@ namespace Gurobi
                                     int iind = arr[j1, j2, j3].colno;
                                     if (iind < 0)
                                     {
-                                        throw new GRBException("Not in the model", 20001);
+                                        throw new GRBException("Not in the model", GRB.Error.NOT_IN_MODEL);
                                     }
                                     ind[i++] = iind;
                                 }

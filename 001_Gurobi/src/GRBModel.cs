@@ -2252,7 +2252,7 @@ namespace Gurobi
             if (cmodel == IntPtr.Zero)
             {
                 // Reports the environment's last error message, since the read produced no model.
-                throw new GRBException(xenv.ErrorMsg, 10012);
+                throw new GRBException(xenv.ErrorMsg, GRB.Error.FILE_READ);
             }
             genv = xenv;
 
@@ -2424,7 +2424,7 @@ namespace Gurobi
             // The same not-loaded check as the other methods, so a disposed model raises here.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             // Reads into the existing native model, so what the file contains is applied to this
             // model rather than creating a new one.
@@ -2461,7 +2461,7 @@ namespace Gurobi
             // Fails fast on a disposed or unloaded model before any file work is done.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
 
             /* The following if statement checks whether or not
@@ -2492,12 +2492,12 @@ namespace Gurobi
             // Same not-loaded check as the other operations.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             int error = GurobiDLL.GRBsync(cmodel);
             // This one code is thrown at once, before the callback reset below and without saving
             // the message first.
-            if (error == 10017)
+            if (error == GRB.Error.OPTIMIZATION_IN_PROGRESS)
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
@@ -2543,7 +2543,7 @@ namespace Gurobi
             // Same not-loaded check used by every derived-model method.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             // Starts at zero so that a call which succeeds without producing a model can still be
             // detected below.
@@ -2558,7 +2558,7 @@ namespace Gurobi
             if (fixed_model == IntPtr.Zero)
             {
                 // A zero handle after a successful call is reported with its own message and code.
-                throw new GRBException("Unable to create fixed model", 20002);
+                throw new GRBException("Unable to create fixed model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // The private constructor gives empty caches; the steps below must run in order, since
             // populate needs cmodel in place.
@@ -2597,7 +2597,7 @@ namespace Gurobi
             // Same not-loaded check as the other derived-model methods.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             // Pending changes are applied before presolving, so the presolved copy reflects them.
             Update();
@@ -2611,7 +2611,7 @@ namespace Gurobi
             // A zero handle after a successful call is reported separately from native failures.
             if (presolved_model == IntPtr.Zero)
             {
-                throw new GRBException("Unable to create presolved model", 20002);
+                throw new GRBException("Unable to create presolved model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // Wrapped with the same sequence as FixedModel: genv, cmodel, populate, parameters,
             // count.
@@ -2641,7 +2641,7 @@ namespace Gurobi
             // Same not-loaded check as the other derived-model methods.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             IntPtr relaxed_model = IntPtr.Zero;
             // No Update runs first here, unlike Presolve and Dualize.
@@ -2653,7 +2653,7 @@ namespace Gurobi
             // Zero handle after success gets its own message and code.
             if (relaxed_model == IntPtr.Zero)
             {
-                throw new GRBException("Unable to create relaxed model", 20002);
+                throw new GRBException("Unable to create relaxed model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // Wrapped with the same step order as the other derived models.
             GRBModel copy = new GRBModel();
@@ -2682,7 +2682,7 @@ namespace Gurobi
             // Same not-loaded check as the other derived-model methods.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             IntPtr linearized_model = IntPtr.Zero;
             // No Update runs before this call either; the original model stays unchanged.
@@ -2694,7 +2694,7 @@ namespace Gurobi
             // A zero handle after success is reported separately.
             if (linearized_model == IntPtr.Zero)
             {
-                throw new GRBException("Unable to create linearized model", 20002);
+                throw new GRBException("Unable to create linearized model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // Same wrapping sequence as the other derived models.
             GRBModel copy = new GRBModel();
@@ -2723,7 +2723,7 @@ namespace Gurobi
             // Same not-loaded check as the other derived-model methods.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             // As in Presolve, pending changes are applied before building the dual.
             Update();
@@ -2737,7 +2737,7 @@ namespace Gurobi
             // Zero handle after success gets its own message and code.
             if (dual_model == IntPtr.Zero)
             {
-                throw new GRBException("Unable to create dualized model", 20002);
+                throw new GRBException("Unable to create dualized model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // Same wrapping sequence as the other derived models.
             GRBModel copy = new GRBModel();
@@ -2766,7 +2766,7 @@ namespace Gurobi
             // Same not-loaded check as the other derived-model methods.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             IntPtr feas_model = IntPtr.Zero;
             // Creates a separate feasibility model, unlike FeasRelax, which changes this model in
@@ -2779,7 +2779,7 @@ namespace Gurobi
             // Zero handle after success gets its own message and code.
             if (feas_model == IntPtr.Zero)
             {
-                throw new GRBException("Unable to create feasibility model", 20002);
+                throw new GRBException("Unable to create feasibility model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // Same wrapping sequence as the other derived models.
             GRBModel copy = new GRBModel();
@@ -2808,7 +2808,7 @@ namespace Gurobi
             // Same not-loaded check as the other derived-model methods.
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             IntPtr ss_model = IntPtr.Zero;
             // Which scenario is extracted is not passed here; the native call decides it from the
@@ -2821,7 +2821,7 @@ namespace Gurobi
             // Zero handle after success gets its own message and code.
             if (ss_model == IntPtr.Zero)
             {
-                throw new GRBException("Unable to create single scenario model", 20002);
+                throw new GRBException("Unable to create single scenario model", GRB.Error.FAILED_TO_CREATE_MODEL);
             }
             // Same wrapping sequence as the other derived models.
             GRBModel copy = new GRBModel();
@@ -2855,13 +2855,13 @@ namespace Gurobi
             Update();  // So we can use the latest model
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             // Only 0, 1 and 2 are accepted; a value such as 3 or -1 throws before any array is
             // built.
             if (relaxobjtype < 0 || relaxobjtype > 2)
             {
-                throw new GRBException("Invalid arguments", 10003);
+                throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
             }
             // The values -1 and 0 are passed on as lengths: feasRelaxP reads any negative length
             // as relax everything with unit penalty, and 0 as relax nothing of that kind.
@@ -2933,13 +2933,13 @@ namespace Gurobi
             Update();  // So we can use the latest model
             if (cmodel == IntPtr.Zero)
             {
-                throw new GRBException("Model not loaded", 20003);
+                throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
             }
             // Same 0 to 2 range check as the other overload, done after Update and the not-loaded
             // check.
             if (relaxobjtype < 0 || relaxobjtype > 2)
             {
-                throw new GRBException("Invalid arguments", 10003);
+                throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
             }
             // Lengths start at the cached counts so that no more entries are used than the model
             // has; the penalty arrays in feasRelaxP are sized by the same counts.
@@ -3056,7 +3056,7 @@ namespace Gurobi
                     // with colno -1.
                     if (i < 0 || i >= cols)
                     {
-                        throw new GRBException("Variable not in model", 20001);
+                        throw new GRBException("Variable not in model", GRB.Error.NOT_IN_MODEL);
                     }
                     // A penalty array shorter than xvars, or none, leaves later entries at
                     // infinity: with 3 variables and lbpen of length 2, the third lower bound stays
@@ -3099,7 +3099,7 @@ namespace Gurobi
                     // Rejects constraint wrappers whose row lies outside the cached range.
                     if (i < 0 || i >= rows)
                     {
-                        throw new GRBException("Constraint not in model", 20001);
+                        throw new GRBException("Constraint not in model", GRB.Error.NOT_IN_MODEL);
                     }
                     // Entries past the end of rhspen stay at infinity; a repeated constraint takes
                     // the last penalty given for it.

@@ -10,7 +10,7 @@ namespace Gurobi {
 
     public string Get(GRB.StringParam param) {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       string sval;
       int error = GurobiDLL.getstrparam(getModelEnvPtr(),
@@ -90,7 +90,7 @@ namespace Gurobi {
     /// <returns>Value of attribute.</returns>
     public int Get(GRB.IntAttr attr) {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       int ival;
       int error = GurobiDLL.GRBgetintattr(cmodel, attr.ToString(), out ival);
@@ -107,7 +107,7 @@ namespace Gurobi {
     /// <returns>Value of attribute.</returns>
     public double Get(GRB.DoubleAttr attr)  {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       double dval;
       int error = GurobiDLL.GRBgetdblattr(cmodel, attr.ToString(), out dval);
@@ -124,7 +124,7 @@ namespace Gurobi {
     /// <returns>Value of attribute.</returns>
     public string Get(GRB.StringAttr attr) {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       IntPtr sptr = IntPtr.Zero;
       int error = GurobiDLL.GRBgetstrattr(cmodel, attr.ToString(), out sptr);
@@ -145,7 +145,7 @@ namespace Gurobi {
     /// <param name="newvalue">Desired new value of attribute.</param>
     public void Set(GRB.IntAttr attr, int newvalue) {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       int error = GurobiDLL.GRBsetintattr(cmodel, attr.ToString(), newvalue);
       if (error != 0) {
@@ -161,7 +161,7 @@ namespace Gurobi {
     /// <param name="newvalue">Desired new value of attribute.</param>
     public void Set(GRB.DoubleAttr attr, double newvalue) {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       int error = GurobiDLL.GRBsetdblattr(cmodel, attr.ToString(), newvalue);
       if (error != 0) {
@@ -177,7 +177,7 @@ namespace Gurobi {
     /// <param name="newvalue">Desired new value of attribute.</param>
     public void Set(GRB.StringAttr attr, string newvalue) {
       if (cmodel == IntPtr.Zero)
-        throw new GRBException("Model not loaded", 20003);
+        throw new GRBException("Model not loaded", GRB.Error.INTERNAL);
 
       int error = GurobiDLL.GRBsetstrattr(cmodel, attr.ToString(), newvalue);
       if (error != 0) {
@@ -1105,7 +1105,7 @@ namespace Gurobi {
     /// <param name="values">New values for attribute.</param>
     public void Set(GRB.IntAttr attr, GRBVar[] vars, int[] values) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 1, 0, 0);
     }
@@ -1119,7 +1119,7 @@ namespace Gurobi {
     /// <param name="values">New values for attribute.</param>
     public void Set(GRB.CharAttr attr, GRBVar[] vars, char[] values) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 1, 0, 1);
     }
@@ -1133,7 +1133,7 @@ namespace Gurobi {
     /// <param name="values">New values for attribute.</param>
     public void Set(GRB.DoubleAttr attr, GRBVar[] vars, double[] values) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 1, 0, 2);
     }
@@ -1147,7 +1147,7 @@ namespace Gurobi {
     /// <param name="values">New values for attribute.</param>
     public void Set(GRB.StringAttr attr, GRBVar[] vars, string[] values) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 1, 0, 3);
     }
@@ -1165,7 +1165,7 @@ namespace Gurobi {
     public void Set(GRB.IntAttr attr, GRBVar[] vars, int[] values, int start,
                      int len) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), subArray(vars, start, len), subArray(values, start, len), 1,
               0, 0);
@@ -1184,7 +1184,7 @@ namespace Gurobi {
     public void Set(GRB.CharAttr attr, GRBVar[] vars, char[] values, int start,
                      int len) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), subArray(vars, start, len), subArray(values, start, len), 1,
               0, 1);
@@ -1203,7 +1203,7 @@ namespace Gurobi {
     public void Set(GRB.DoubleAttr attr, GRBVar[] vars, double[] values, int start,
                      int len) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), subArray(vars, start, len), subArray(values, start, len), 1,
               0, 2);
@@ -1222,7 +1222,7 @@ namespace Gurobi {
     public void Set(GRB.StringAttr attr, GRBVar[] vars, string[] values, int start,
                      int len) {
       if (vars == null || values == null || vars.Length > values.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), subArray(vars, start, len), subArray(values, start, len), 1,
               0, 3);
@@ -1237,7 +1237,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.IntAttr attr, GRBVar[,] vars, int[,] values) {
       if (!samedim2(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 2, 0, 0);
     }
@@ -1251,7 +1251,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.CharAttr attr, GRBVar[,] vars, char[,] values) {
       if (!samedim2(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 2, 0, 1);
     }
@@ -1265,7 +1265,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.DoubleAttr attr, GRBVar[,] vars, double[,] values) {
       if (!samedim2(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 2, 0, 2);
     }
@@ -1279,7 +1279,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.StringAttr attr, GRBVar[,] vars, string[,] values) {
       if (!samedim2(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 2, 0, 3);
     }
@@ -1293,7 +1293,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.IntAttr attr, GRBVar[,,] vars, int[,,] values) {
       if (!samedim3(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 3, 0, 0);
     }
@@ -1307,7 +1307,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.CharAttr attr, GRBVar[,,] vars, char[,,] values) {
       if (!samedim3(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 3, 0, 1);
     }
@@ -1321,7 +1321,7 @@ namespace Gurobi {
     [CLSCompliant(false)]
     public void Set(GRB.DoubleAttr attr, GRBVar[,,] vars, double[,,] values) {
       if (!samedim3(vars, values)) {
-        throw new GRBException("Wrong array dimensions", 10003);
+        throw new GRBException("Wrong array dimensions", GRB.Error.INVALID_ARGUMENT);
       }
       setattr(attr.ToString(), vars, values, 3, 0, 2);
     }

@@ -122,7 +122,7 @@ namespace Gurobi
 
         public int Get(GRB.IntAttr attr)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -158,7 +158,7 @@ namespace Gurobi
 
         public char Get(GRB.CharAttr attr)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -194,7 +194,7 @@ namespace Gurobi
 
         public double Get(GRB.DoubleAttr attr)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -229,7 +229,7 @@ namespace Gurobi
 
         public string Get(GRB.StringAttr attr)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -266,7 +266,7 @@ namespace Gurobi
         public void Set(GRB.IntAttr attr,
                  int newvalue)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -301,7 +301,7 @@ namespace Gurobi
         public void Set(GRB.CharAttr attr,
                  char newvalue)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -336,7 +336,7 @@ namespace Gurobi
         public void Set(GRB.DoubleAttr attr,
                  double newvalue)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
@@ -371,7 +371,7 @@ namespace Gurobi
         public void Set(GRB.StringAttr attr,
                  string newvalue)
         {
-            if (_index < 0 || _model == null) throw new GRBException(20001);
+            if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
             if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);

@@ -136,7 +136,7 @@ namespace Gurobi
 
         public char Get(GRB.CharAttr attr)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -172,7 +172,7 @@ namespace Gurobi
 
         public int Get(GRB.IntAttr attr)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -208,7 +208,7 @@ namespace Gurobi
 
         public double Get(GRB.DoubleAttr attr)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -244,7 +244,7 @@ namespace Gurobi
 
         public string Get(GRB.StringAttr attr)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -279,7 +279,7 @@ namespace Gurobi
 
         public void Set(GRB.CharAttr attr, char newvalue)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -313,7 +313,7 @@ namespace Gurobi
         public void Set(GRB.IntAttr attr,
                         int newvalue)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -347,7 +347,7 @@ namespace Gurobi
         public void Set(GRB.DoubleAttr attr,
                         double newvalue)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
@@ -382,7 +382,7 @@ namespace Gurobi
         public void Set(GRB.StringAttr attr,
                         string newvalue)
         {
-            if (num < 0 || model == null) throw new GRBException(20001);
+            if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
             int sz = GRB.checkattrsize(model, attr.ToString(), 4);
             if (sz != 0) throw new GRBException("Not QConstr attribute", sz);

@@ -166,21 +166,21 @@ namespace Gurobi {
 
     public GRBVar GetVar1(int i) {
       if (i < 0 || i >= coeffs.Count) {
-        throw new GRBException("Index i out of range", 10006);
+        throw new GRBException("Index i out of range", GRB.Error.INDEX_OUT_OF_RANGE);
       }
       return vars1[i];
     }
 
     public GRBVar GetVar2(int i) {
       if (i < 0 || i >= coeffs.Count) {
-        throw new GRBException("Index i out of range", 10006);
+        throw new GRBException("Index i out of range", GRB.Error.INDEX_OUT_OF_RANGE);
       }
       return vars2[i];
     }
 
     public double GetCoeff(int i) {
       if (i < 0 || i >= coeffs.Count) {
-        throw new GRBException("Index i out of range", 10006);
+        throw new GRBException("Index i out of range", GRB.Error.INDEX_OUT_OF_RANGE);
       }
       return coeffs[i];
     }
@@ -241,7 +241,7 @@ namespace Gurobi {
 
       // Error checks
       if (start < 0 || (coeff != null && end > coeff.Length) || var1 == null || var2 == null || var1.Length != var2.Length || end > var1.Length) {
-        throw new GRBException("Invalid arguments", 10003);
+        throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
       }
 
       // Check for optimal special cases

@@ -37,7 +37,7 @@ namespace Gurobi {
 
     public int Get(GRB.IntAttr attr) {
       if (num < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 3);
       if (status != 0)
         throw new GRBException("Not SOS attribute", status);
@@ -50,7 +50,7 @@ namespace Gurobi {
 
     public void Set(GRB.IntAttr attr, int newvalue) {
       if (num < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 3);
       if (status != 0)
         throw new GRBException("Not SOS attribute", status);

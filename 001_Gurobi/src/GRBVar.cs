@@ -328,7 +328,7 @@ namespace Gurobi {
     }
     public int Get(GRB.IntAttr attr) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -341,7 +341,7 @@ namespace Gurobi {
 
     public char Get(GRB.CharAttr attr) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -354,7 +354,7 @@ namespace Gurobi {
 
     public double Get(GRB.DoubleAttr attr) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -367,7 +367,7 @@ namespace Gurobi {
 
     public string Get(GRB.StringAttr attr) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -383,7 +383,7 @@ namespace Gurobi {
 
     public void Set(GRB.IntAttr attr, int newvalue) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -394,7 +394,7 @@ namespace Gurobi {
 
     public void Set(GRB.CharAttr attr, char newvalue) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -405,7 +405,7 @@ namespace Gurobi {
 
     public void Set(GRB.DoubleAttr attr, double newvalue) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
@@ -416,7 +416,7 @@ namespace Gurobi {
 
     public void Set(GRB.StringAttr attr, string newvalue) {
       if (col_no < 0 || model == null)
-        throw new GRBException(20001);
+        throw new GRBException(GRB.Error.NOT_IN_MODEL);
       int status = GRB.checkattrsize(model, attr.ToString(), 1);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);

@@ -263,7 +263,7 @@ namespace Gurobi
                 return FromConstant((double)arg);
 
             throw new GRBException("Unsupported operand '" + arg + "'",
-                                   10003);
+                                   GRB.Error.INVALID_ARGUMENT);
         }
 
         /*
@@ -354,7 +354,7 @@ namespace Gurobi
                     argcount[parent[idx]]++;
             }
             if(items.Count != 1)
-                throw new GRBException("Invalid nonlinear expression tree", 10003);
+                throw new GRBException("Invalid nonlinear expression tree", GRB.Error.INVALID_ARGUMENT);
 
             return items.Pop();
         }

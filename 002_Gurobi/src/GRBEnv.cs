@@ -1298,7 +1298,7 @@ namespace Gurobi {
       // The native call reports failure only through a zero handle, not an error code. The
       // exception therefore carries a fixed message instead of ErrorMsg.
       if (newenv == IntPtr.Zero) {
-        throw new GRBException("Failed to create tune env", 10003);
+        throw new GRBException("Failed to create tune env", GRB.Error.INVALID_ARGUMENT);
       }
 
       // The returned wrapper uses the non-owning constructor, so disposing it does not release the
@@ -1682,7 +1682,7 @@ namespace Gurobi {
       // throw the object is still not marked disposed.
       if (modcnt != 0 && GRB.debug)
       {
-        throw new GRBException("Free env before freeing all models and batches", 20003);
+        throw new GRBException("Free env before freeing all models and batches", GRB.Error.INTERNAL);
       }
       // Only the explicit Dispose path frees the native environment. When called from the
       // finalizer (disposing is false), the flag is set but GRBfreeenv is not called.
