@@ -556,7 +556,7 @@ public partial class GRBModel : IDisposable
 
       double[] dblData = new double[opcode.Length];
       for (int i = 0; i < opcode.Length; ++i) {
-        if (opcode[i] == 1) {
+        if (opcode[i] == GRB.OPCODE_VARIABLE) {
           dblData[i] = ((GRBVar)data[i]).Index;
         } else {
           dblData[i] = (double)data[i];
@@ -698,7 +698,7 @@ public partial class GRBModel : IDisposable
       // Convert the double-valued data repr to (object)object-valued data repr
       object[] decodedData = new object[nnz];
       for (int i = 0; i < nnz; i++) {
-        if (opcode[i] == 1) {
+        if (opcode[i] == GRB.OPCODE_VARIABLE) {
           decodedData[i] = vars[(int)data[i]];
         } else {
           decodedData[i] = data[i];
@@ -752,7 +752,7 @@ public partial class GRBModel : IDisposable
 
       var dblData = new double[opcode.Length];
       for (var i = 0; i < opcode.Length; ++i) {
-        if (opcode[i] == 1) {
+        if (opcode[i] == GRB.OPCODE_VARIABLE) {
           dblData[i] = ((GRBVar)data[i]).Index;
         } else {
           dblData[i] = (double)data[i];
@@ -942,7 +942,7 @@ public partial class GRBModel : IDisposable
       // Convert the double-valued data repr to (object)object-valued data repr
       object[] decodedData = new object[nnz];
       for (int i = 0; i < nnz; i++) {
-        if (opcode[i] == 1) {
+        if (opcode[i] == GRB.OPCODE_VARIABLE) {
           decodedData[i] = vars[(int)data[i]];
         } else {
           decodedData[i] = data[i];

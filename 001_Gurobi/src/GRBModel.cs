@@ -2515,7 +2515,7 @@ namespace Gurobi
             {
                 // Passes a null function and a zero pointer, with the same mask value as the
                 // default of the wheres field.
-                GurobiDLL.GRBsetcallbackfuncadv(cmodel, null, IntPtr.Zero, 0x7FFFFFFFU);
+                GurobiDLL.GRBsetcallbackfuncadv(cmodel, null, IntPtr.Zero, (uint)GRB.Callback.ALL_BIT);
             }
             if (error != 0)
             {
@@ -2859,7 +2859,7 @@ namespace Gurobi
             }
             // Only 0, 1 and 2 are accepted; a value such as 3 or -1 throws before any array is
             // built.
-            if (relaxobjtype < 0 || relaxobjtype > 2)
+            if (relaxobjtype < GRB.FEASRELAX_LINEAR || relaxobjtype > GRB.FEASRELAX_CARDINALITY)
             {
                 throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
             }
@@ -2937,7 +2937,7 @@ namespace Gurobi
             }
             // Same 0 to 2 range check as the other overload, done after Update and the not-loaded
             // check.
-            if (relaxobjtype < 0 || relaxobjtype > 2)
+            if (relaxobjtype < GRB.FEASRELAX_LINEAR || relaxobjtype > GRB.FEASRELAX_CARDINALITY)
             {
                 throw new GRBException("Invalid arguments", GRB.Error.INVALID_ARGUMENT);
             }
@@ -3218,7 +3218,7 @@ namespace Gurobi
         /// <summary>Internal update mode.</summary>
         private int updatemode = -1;
         /// <summary>Identifies how often we'll trigger the callback.</summary>
-        private uint wheres = 0x7FFFFFFF;
+        private uint wheres = GRB.Callback.ALL_BIT;
         #endregion
     }
 }

@@ -76,7 +76,7 @@ namespace Gurobi
             {
                 treeargs.Add(args[i].Root);
             }
-            return new GRBNLExpr(new _ExprTree(2, treeargs));
+            return new GRBNLExpr(new _ExprTree(GRB.OPCODE_PLUS, treeargs));
         }
 
         /*
@@ -93,7 +93,7 @@ namespace Gurobi
             {
                 treeargs.Add(args[i].Root);
             }
-            return new GRBNLExpr(new _ExprTree(4, treeargs));
+            return new GRBNLExpr(new _ExprTree(GRB.OPCODE_MULTIPLY, treeargs));
         }
 
         /*

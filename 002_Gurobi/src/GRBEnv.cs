@@ -1149,7 +1149,8 @@ namespace Gurobi {
 
       // An empty environment is only allocated and not started, so parameters can be set first and
       // Start called afterwards.
-      error = GurobiDLL.GRBemptyenvadvinternal(out env, 3, 14, 0, 0, null, null,
+      error = GurobiDLL.GRBemptyenvadvinternal(out env, 3, GRB.VERSION_MAJOR, GRB.VERSION_MINOR,
+                                        GRB.VERSION_TECHNICAL, null, null,
                                         null, null, null, null, System.IntPtr.Zero);
 
       // ErrorMsg is read from the env field the native call wrote. If creation failed early, that
@@ -1180,7 +1181,8 @@ namespace Gurobi {
     public GRBEnv(string logfilename) {
       // Loads and starts the environment in one call, with the given log file name. A null name
       // gives the parameterless constructor's behaviour, because that constructor forwards here.
-      int error = GurobiDLL.GRBloadenvadv(out env, logfilename, 3, 14, 0, 0, null, null,
+      int error = GurobiDLL.GRBloadenvadv(out env, logfilename, 3, GRB.VERSION_MAJOR, GRB.VERSION_MINOR,
+                                      GRB.VERSION_TECHNICAL, null, null,
                                       null, null, -9999999, -1, null, null,
                                       null, System.IntPtr.Zero, null,
                                       System.IntPtr.Zero);
