@@ -377,7 +377,7 @@ namespace Gurobi
       if (row_no < 0 || model == null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -401,7 +401,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -425,7 +425,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -449,7 +449,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -475,7 +475,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -497,7 +497,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -519,7 +519,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 
@@ -541,7 +541,7 @@ namespace Gurobi
       if (row_no<0 || model==null)
         throw new GRBException(GRB.ERROR_NOT_IN_MODEL);
 
-      int error = GRB.checkattrsize(model, attr.ToString(), 2);
+      int error = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.SENSE);
       if (error != 0)
         throw new GRBException("Not constraint attribute", error);
 

@@ -79,7 +79,7 @@ namespace Gurobi
             if (_index < 0 || _model == null)
                 throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int status = GRB.checkattrsize(_model, attr.ToString(), 5);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.GENCONSTRTYPE);
             if (status != 0)
             {
                 throw new GRBException("Not a general constraint attribute", status);
@@ -103,7 +103,7 @@ namespace Gurobi
             if (_index < 0 || _model == null)
                 throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int status = GRB.checkattrsize(_model, attr.ToString(), 5);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.GENCONSTRTYPE);
             if (status != 0)
             {
                 throw new GRBException("Not a general constraint attribute", status);
@@ -124,7 +124,7 @@ namespace Gurobi
             if (_index < 0 || _model == null)
                 throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int status = GRB.checkattrsize(_model, attr.ToString(), 5);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.GENCONSTRTYPE);
             if (status != 0)
             {
                 throw new GRBException("Not a general constraint attribute", status);
@@ -145,7 +145,7 @@ namespace Gurobi
             if (_index < 0 || _model == null)
                 throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int status = GRB.checkattrsize(_model, attr.ToString(), 5);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.GENCONSTRTYPE);
             if (status != 0)
             {
                 throw new GRBException("Not a general constraint attribute", status);
@@ -164,7 +164,7 @@ namespace Gurobi
             if (_index < 0 || _model == null)
                 throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int status = GRB.checkattrsize(_model, attr.ToString(), 5);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.GENCONSTRTYPE);
             if (status != 0)
             {
                 throw new GRBException("Not a general constraint attribute", status);
@@ -183,7 +183,7 @@ namespace Gurobi
             if (_index < 0 || _model == null)
                 throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int status = GRB.checkattrsize(_model, attr.ToString(), 5);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.GENCONSTRTYPE);
             if (status != 0)
             {
                 throw new GRBException("Not a general constraint attribute", status);

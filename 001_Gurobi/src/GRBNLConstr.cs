@@ -124,8 +124,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             int val;
             int error = GurobiDLL.GRBgetintattrelement(_model.Cmodel, 
@@ -160,8 +160,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             char val;
             int error = GurobiDLL.GRBgetcharattrelement(_model.Cmodel, 
@@ -196,8 +196,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             double val;
             int error = GurobiDLL.GRBgetdblattrelement(_model.Cmodel, 
@@ -231,8 +231,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             IntPtr val = IntPtr.Zero;
             int error = GurobiDLL.GRBgetstrattrelement(_model.Cmodel, 
@@ -268,8 +268,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             int error = GurobiDLL.GRBsetintattrelement(_model.Cmodel, 
                                                        attr.ToString(), 
@@ -303,8 +303,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             int error = GurobiDLL.GRBsetcharattrelement(_model.Cmodel, 
                                                         attr.ToString(), 
@@ -338,8 +338,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             int error = GurobiDLL.GRBsetdblattrelement(_model.Cmodel, 
                                                        attr.ToString(), 
@@ -373,8 +373,8 @@ namespace Gurobi
         {
             if (_index < 0 || _model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(_model, attr.ToString(), 6);
-            if (sz != 0) throw new GRBException("Not a nonlinear constraint attribute", sz);
+            int status = GRB.checkattrsize(_model, attr.ToString(), (int)GRB.Char_Attr.NLCONSTR);
+            if (status != 0) throw new GRBException("Not a nonlinear constraint attribute", status);
 
             int error = GurobiDLL.GRBsetstrattrelement(_model.Cmodel, 
                                                        attr.ToString(), 

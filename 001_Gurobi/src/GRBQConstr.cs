@@ -138,8 +138,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             char val;
             int error = GurobiDLL.GRBgetcharattrelement(
@@ -174,8 +174,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             int val;
             int error = GurobiDLL.GRBgetintattrelement(
@@ -210,8 +210,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             double val;
             int error = GurobiDLL.GRBgetdblattrelement(
@@ -246,8 +246,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             IntPtr val = IntPtr.Zero;
             int error = GurobiDLL.GRBgetstrattrelement(
@@ -281,8 +281,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             int error = GurobiDLL.GRBsetcharattrelement(
                 model.Cmodel,
@@ -315,8 +315,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             int error = GurobiDLL.GRBsetintattrelement(
                 model.Cmodel,
@@ -349,8 +349,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             int error = GurobiDLL.GRBsetdblattrelement(
                 model.Cmodel,
@@ -384,8 +384,8 @@ namespace Gurobi
         {
             if (num < 0 || model == null) throw new GRBException(GRB.Error.NOT_IN_MODEL);
 
-            int sz = GRB.checkattrsize(model, attr.ToString(), 4);
-            if (sz != 0) throw new GRBException("Not QConstr attribute", sz);
+            int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.QCSENSE);
+            if (status != 0) throw new GRBException("Not QConstr attribute", status);
 
             int error = GurobiDLL.GRBsetstrattrelement(
                 model.Cmodel,

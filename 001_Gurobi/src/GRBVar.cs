@@ -329,7 +329,7 @@ namespace Gurobi {
     public int Get(GRB.IntAttr attr) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       int intValue;
@@ -342,7 +342,7 @@ namespace Gurobi {
     public char Get(GRB.CharAttr attr) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       char charValue;
@@ -355,7 +355,7 @@ namespace Gurobi {
     public double Get(GRB.DoubleAttr attr) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       double dblValue;
@@ -368,7 +368,7 @@ namespace Gurobi {
     public string Get(GRB.StringAttr attr) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       IntPtr ptrValue = IntPtr.Zero;
@@ -384,7 +384,7 @@ namespace Gurobi {
     public void Set(GRB.IntAttr attr, int newvalue) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       status = GurobiDLL.GRBsetintattrelement(model.Cmodel, attr.ToString(), col_no, newvalue);
@@ -395,7 +395,7 @@ namespace Gurobi {
     public void Set(GRB.CharAttr attr, char newvalue) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       status = GurobiDLL.GRBsetcharattrelement(model.Cmodel, attr.ToString(), col_no, newvalue);
@@ -406,7 +406,7 @@ namespace Gurobi {
     public void Set(GRB.DoubleAttr attr, double newvalue) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       status = GurobiDLL.GRBsetdblattrelement(model.Cmodel, attr.ToString(), col_no, newvalue);
@@ -417,7 +417,7 @@ namespace Gurobi {
     public void Set(GRB.StringAttr attr, string newvalue) {
       if (col_no < 0 || model == null)
         throw new GRBException(GRB.Error.NOT_IN_MODEL);
-      int status = GRB.checkattrsize(model, attr.ToString(), 1);
+      int status = GRB.checkattrsize(model, attr.ToString(), (int)GRB.Char_Attr.VTYPE);
       if (status != 0)
         throw new GRBException("Not variable attribute", status);
       status = GurobiDLL.GRBsetstrattrelement(model.Cmodel, attr.ToString(), col_no, newvalue);
