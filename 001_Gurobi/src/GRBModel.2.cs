@@ -223,14 +223,14 @@ public partial class GRBModel : IDisposable
        double objcon = Get(GRB.DoubleAttr.ObjCon);
 
        double[] tempVals = new double[n];
-       getattr("Obj", (GRBVar[])vars.ToArray(), tempVals, 1, 0, 2);
+       getattr("Obj", vars.ToArray(), tempVals, 1, 0, 2);
 
        GRBLinExpr expr = new GRBLinExpr();
        expr.AddConstant(objcon);
 
        for (i = 0; i < n; i++)
          if (tempVals[i] != 0.0)
-           expr.AddTerm(tempVals[i], (GRBVar)vars[i]);
+           expr.AddTerm(tempVals[i], vars[i]);
 
        // If the objective is quadratic, return QuadExpr
        int numqnz = Get(GRB.IntAttr.NumQNZs);
@@ -273,14 +273,14 @@ public partial class GRBModel : IDisposable
        double objcon = Get(GRB.DoubleAttr.ObjNCon);
 
        double[] tempVals = new double[n];
-       getattr("ObjN", (GRBVar[])vars.ToArray(), tempVals, 1, 0, 2);
+       getattr("ObjN", vars.ToArray(), tempVals, 1, 0, 2);
 
        GRBLinExpr expr = new GRBLinExpr();
        expr.AddConstant(objcon);
 
        for (int i = 0; i < n; i++)
          if (tempVals[i] != 0.0)
-           expr.AddTerm(tempVals[i], (GRBVar)vars[i]);
+           expr.AddTerm(tempVals[i], vars[i]);
 
        Set(GRB.IntParam.ObjNumber, prevnum);
     
@@ -308,32 +308,32 @@ public partial class GRBModel : IDisposable
     public int GetPWLObj(GRBVar v, double[] x, double[] y)
     {
       int error = 0;
-      int pebj = 0;
+      int npts = 0;
       int i = v.colno;
       if (i < 0 || i >= cols) {
         throw new GRBException("Not in the model", GRB.Error.NOT_IN_MODEL);
       }
 
-      error = GurobiDLL.GRBgetpwlobj(cmodel, i, out pebj, null, null);
+      error = GurobiDLL.GRBgetpwlobj(cmodel, i, out npts, null, null);
 
       if (error != 0) {
         throw new GRBException(genv.ErrorMsg, error);
       }
 
       if (x == null || y == null) {
-        return pebj;
+        return npts;
       }
 
-      if (x.Length < pebj || y.Length < pebj) {
+      if (x.Length < npts || y.Length < npts) {
         throw new GRBException("Array too short", GRB.Error.INVALID_ARGUMENT);
       }
 
-      error = GurobiDLL.GRBgetpwlobj(cmodel, i, out pebj, x, y);
+      error = GurobiDLL.GRBgetpwlobj(cmodel, i, out npts, x, y);
       if (error != 0) {
         throw new GRBException(genv.ErrorMsg, error);
       }
 
-      return pebj;
+      return npts;
     }
 
     /// <summary>
@@ -1070,8 +1070,7 @@ public partial class GRBModel : IDisposable
         throw new GRBException(genv.ErrorMsg, error);
       }
 
-      string batchID = sb.ToString();
-      return batchID;
+      return sb.ToString();
     }
     /// <summary>
     /// Create a version of the model without any bounds, general constraints,
@@ -1095,22 +1094,22 @@ public partial class GRBModel : IDisposable
       }
 
       // Refill constrs
-      int newCols = Get(GRB.IntAttr.NumConstrs);
-      for (int i = rows; i < newCols; ++i) {
+      int newRows = Get(GRB.IntAttr.NumConstrs);
+      for (int i = rows; i < newRows; ++i) {
         constrs.Add(new GRBConstr(this, i));
       }
-      rows = newCols;
+      rows = newRows;
 
       // Refill cols, qconstrs
       int newQConstrs = Get(GRB.IntAttr.NumQConstrs);
-      int newRows = Get(GRB.IntAttr.NumVars);
-      for (int i = cols; i < newRows; ++i) {
+      int newCols = Get(GRB.IntAttr.NumVars);
+      for (int i = cols; i < newCols; ++i) {
         vars.Add(new GRBVar(this, i));
       }
       for (int i = numqconstrs; i < newQConstrs; ++i) {
         qconstrs.Add(new GRBQConstr(this, i));
       }
-      cols = newRows;
+      cols = newCols;
       numqconstrs = newQConstrs;
 
       sos.Clear();

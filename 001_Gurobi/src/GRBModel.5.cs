@@ -1034,46 +1034,46 @@ namespace Gurobi
             int[] ind;
             if (vorc == 0)
             {
-                int error0 = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.VTYPE);
-                if (error0 != 0)
+                int status = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.VTYPE);
+                if (status != 0)
                 {
-                    throw new GRBException("Not right attribute", error0);
+                    throw new GRBException("Not right attribute", status);
                 }
                 ind = setvarsind(o1, dim);
             }
             else if (vorc == 1)
             {
-                int error1 = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.SENSE);
-                if (error1 != 0)
+                int status = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.SENSE);
+                if (status != 0)
                 {
-                    throw new GRBException("Not right attribute", error1);
+                    throw new GRBException("Not right attribute", status);
                 }
                 ind = setconstrsind(o1, dim);
             }
             else if (vorc == 3)
             {
-                int error10 = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.QCSENSE);
-                if (error10 != 0)
+                int status = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.QCSENSE);
+                if (status != 0)
                 {
-                    throw new GRBException("Not right attribute", error10);
+                    throw new GRBException("Not right attribute", status);
                 }
                 ind = setqconstrsind(o1, dim);
             }
             else if (vorc == 5)
             {
-                int error11 = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.NLCONSTR);
-                if (error11 != 0)
+                int status = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.NLCONSTR);
+                if (status != 0)
                 {
-                    throw new GRBException("Not right attribute", error11);
+                    throw new GRBException("Not right attribute", status);
                 }
                 ind = setnlconstrsind(o1, dim);
             }
             else
             {
-                int error2 = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.GENCONSTRTYPE);
-                if (error2 != 0)
+                int status = GRB.checkattrsize(this, attrname, (int)GRB.Char_Attr.GENCONSTRTYPE);
+                if (status != 0)
                 {
-                    throw new GRBException("Not right attribute", error2);
+                    throw new GRBException("Not right attribute", status);
                 }
                 ind = setgenconstrsind(o1, dim);
             }

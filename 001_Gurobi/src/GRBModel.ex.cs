@@ -242,9 +242,9 @@ namespace Gurobi {
     /// <param name="len">Number of queried elements.</param>
     /// <returns>Attribute values.</returns>
     public int[] Get(GRB.IntAttr attr, GRBVar[] xvars, int start, int len) {
-      GRBVar[] vars = subArray(xvars, start, len);
+      GRBVar[] sub = subArray(xvars, start, len);
       int[] values = new int[len];
-      getattr(attr.ToString(), vars, values, 1, 0, 0);
+      getattr(attr.ToString(), sub, values, 1, 0, 0);
       return values;
     }
 

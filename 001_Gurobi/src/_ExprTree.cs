@@ -52,8 +52,7 @@ namespace Gurobi
             List<object> children = new List<object>(args.Length);
             for (int i = 0; i < args.Length; i++)
                 children.Add(args[i]);
-            _ExprTree result = new _ExprTree(opcode, children);
-            return result;
+            return new _ExprTree(opcode, children);
         }
 
         internal static _ExprTree FromOpcodeUnary(int opcode, _ExprTree arg)
@@ -227,26 +226,26 @@ namespace Gurobi
 
         internal static _ExprTree FromLinExpr(GRBLinExpr le)
         {
-            List<object> removeIt = new List<object>();
+            List<object> terms = new List<object>();
             foreach (_ExprTree t in LinexprTerms(le))
-                removeIt.Add(t);
-            if (removeIt.Count == 1)
-                return (_ExprTree)removeIt[0];
+                terms.Add(t);
+            if (terms.Count == 1)
+                return (_ExprTree)terms[0];
             else
-                return new _ExprTree(GRB.OPCODE_PLUS, removeIt);
+                return new _ExprTree(GRB.OPCODE_PLUS, terms);
         }
 
         internal static _ExprTree FromQuadExpr(GRBQuadExpr qe)
         {
-            List<object> removeIt = new List<object>();
+            List<object> terms = new List<object>();
             foreach (_ExprTree t in LinexprTerms(qe.LinExpr))
-                removeIt.Add(t);
+                terms.Add(t);
             foreach (_ExprTree t in QuadexprTerms(qe))
-                removeIt.Add(t);
-            if (removeIt.Count == 1)
-                return (_ExprTree)removeIt[0];
+                terms.Add(t);
+            if (terms.Count == 1)
+                return (_ExprTree)terms[0];
             else
-                return new _ExprTree(GRB.OPCODE_PLUS, removeIt);
+                return new _ExprTree(GRB.OPCODE_PLUS, terms);
         }
 
         internal static _ExprTree CoerceToExprTree(object arg)
@@ -454,16 +453,16 @@ namespace Gurobi
                         if (StrUnaryOps.TryGetValue(node.Opcode, out symbols))
                         {
                             // unary operation
-                            string preffix = symbols.Item1;
+                            string prefix = symbols.Item1;
                             string postfix = symbols.Item2;
 
                             _ExprTree arg = (_ExprTree)node.Children[0];
                             if (StrPriority[arg.Opcode] <= StrPriority[node.Opcode])
                                 // add parenthesis
-                                PushInfixStack(tosprint, preffix, "(", arg, ")", postfix);
+                                PushInfixStack(tosprint, prefix, "(", arg, ")", postfix);
                             else
                                 // don't
-                                PushInfixStack(tosprint, preffix, arg, postfix);
+                                PushInfixStack(tosprint, prefix, arg, postfix);
                         }
                         else if (StrBinaryOps.TryGetValue(node.Opcode, out string binop))
                         {
