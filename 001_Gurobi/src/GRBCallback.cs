@@ -96,7 +96,6 @@ namespace Gurobi
       if (where != GRB.Callback.MIPSOL && where != GRB.Callback.MULTIOBJ)
         throw new GRBException("where != GRB.Callback.MIPSOL", GRB.ERROR_CALLBACK);
       int error;
-      double val;
 
       if (x == null)
       {
@@ -115,9 +114,7 @@ namespace Gurobi
       if (colnum < 0 || colnum >= cols)
         throw new GRBException("Not in the model", GRB.ERROR_NOT_IN_MODEL);
 
-      val = x[colnum];
-
-      return val;
+      return x[colnum];
     }
 
     protected double[] GetSolution(GRBVar[] xvars)
@@ -199,7 +196,6 @@ namespace Gurobi
       if (where != GRB.Callback.MIPNODE)
         throw new GRBException("where != GRB.Callback.MIPNODE", GRB.ERROR_CALLBACK);
       int error;
-      double val;
 
       if (relx == null)
       {
@@ -214,9 +210,7 @@ namespace Gurobi
       if (colnum < 0 || colnum >= cols)
         throw new GRBException("Not in the model", GRB.ERROR_NOT_IN_MODEL);
 
-      val = relx[colnum];
-
-      return val;
+      return relx[colnum];
     }
 
     protected double[] GetNodeRel(GRBVar[] xvars)

@@ -1394,7 +1394,7 @@ namespace Gurobi
                 throw new GRBException(genv.ErrorMsg, error);
             }
             // Native indices become wrappers by list position in this.vars.
-            resvar = (GRBVar)this.vars[resvarind];
+            resvar = this.vars[resvarind];
 
             vars = new GRBVar [nvars];
             vind = new int [nvars];
@@ -1407,7 +1407,7 @@ namespace Gurobi
             }
             for (int i = 0; i < nvars; i++)
             {
-                vars [i] = (GRBVar)this.vars [vind [i]];
+                vars [i] = this.vars [vind [i]];
             }
         }
         
@@ -1437,7 +1437,7 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            resvar = (GRBVar)this.vars[resvarind];
+            resvar = this.vars[resvarind];
             vars = new GRBVar [nvars];
 
             vind = new int [nvars];
@@ -1450,7 +1450,7 @@ namespace Gurobi
             }
             for (int i = 0; i < nvars; i++)
             {
-                vars [i] = (GRBVar)this.vars [vind [i]];
+                vars [i] = this.vars [vind [i]];
             }
         }
         
@@ -1473,8 +1473,8 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            resvar = (GRBVar)this.vars [resind];
-            argvar = (GRBVar)this.vars [varind];
+            resvar = this.vars [resind];
+            argvar = this.vars [varind];
         }
         
         /* Retrieve all of the data about a general and constraint.
@@ -1500,7 +1500,7 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            resvar = (GRBVar)this.vars[resvarind];
+            resvar = this.vars[resvarind];
 
             vars = new GRBVar [nvars];
             vind = new int [nvars];
@@ -1512,7 +1512,7 @@ namespace Gurobi
             }
             for (int i = 0; i < nvars; i++)
             {
-                vars [i] = (GRBVar)this.vars [vind [i]];
+                vars [i] = this.vars [vind [i]];
             }
         }
         
@@ -1539,7 +1539,7 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            resvar = (GRBVar)this.vars[resvarind];
+            resvar = this.vars[resvarind];
             vars = new GRBVar [nvars];
             vind = new int [nvars];
             error = GurobiDLL.GRBgetgenconstrOr (cmodel, genc.index,
@@ -1550,7 +1550,7 @@ namespace Gurobi
             }
             for (int i = 0; i < nvars; i++)
             {
-                vars [i] = (GRBVar)this.vars [vind [i]];
+                vars [i] = this.vars [vind [i]];
             }
         }
         
@@ -1579,7 +1579,7 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            resvar = (GRBVar)this.vars[resvarind];
+            resvar = this.vars[resvarind];
 
             vars = new GRBVar [nvars];
             vind = new int [nvars];
@@ -1592,7 +1592,7 @@ namespace Gurobi
             }
             for (int i = 0; i < nvars; i++)
             {
-                vars [i] = (GRBVar)this.vars [vind [i]];
+                vars [i] = this.vars [vind [i]];
             }
         }
 
@@ -1632,7 +1632,7 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            binvar = (GRBVar)this.vars[binvind];
+            binvar = this.vars[binvind];
             double[] val = new double[nvars];
             int[] vind = new int[nvars];
             error = GurobiDLL.GRBgetgenconstrIndicator (cmodel, genc.index,
@@ -1680,8 +1680,8 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            xvar = (GRBVar)this.vars [xind];
-            yvar = (GRBVar)this.vars [yind];
+            xvar = this.vars [xind];
+            yvar = this.vars [yind];
             
             // Passing null for either array only asks for npts, so a caller can size the arrays
             // and call again.
@@ -1731,8 +1731,8 @@ namespace Gurobi
             {
                 throw new GRBException(genv.ErrorMsg, error);
             }
-            xvar = (GRBVar)this.vars [xind];
-            yvar = (GRBVar)this.vars [yind];
+            xvar = this.vars [xind];
+            yvar = this.vars [yind];
             if (p == null)
             {
                 return;
