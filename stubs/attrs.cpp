@@ -19,8 +19,8 @@ struct Attr {
   int type, cls, settable;     // cls: 0 model, 1 var, 2 constr, 3 SOS, 4 qconstr, 5 genconstr, 6 nlconstr
 };
 
-// Every attribute of attrs.tsv but the batch ones. LicenseExpiration, ObjNVal and VarPreStat have
-// setters in the wrapper but are results: they are not settable here.
+// Every attribute the library names but the batch ones. LicenseExpiration, ObjNVal and VarPreStat
+// have setters in the wrapper but are results: they are not settable here.
 const Attr table[] = {
   {"BoundSVio", 2, 0, 0}, {"BoundSVioSum", 2, 0, 0}, {"BoundVio", 2, 0, 0},
   {"BoundVioSum", 2, 0, 0}, {"ComplVio", 2, 0, 0}, {"ComplVioSum", 2, 0, 0},

@@ -21,8 +21,8 @@ struct Param {
   double min = 0, max = 0, def = 0;   // unused for strings, whose default is always ""
 };
 
-// Every parameter of params.tsv. Limits and stop values default to "no limit" so an unset value
-// restricts nothing.
+// Every parameter the library names. Limits and stop values default to "no limit" so an unset
+// value restricts nothing.
 const Param params[] = {
   {"AggFill", TI, -1, M, 0},
   {"Aggregate", TI, 0, 2, 0},

@@ -43,7 +43,7 @@ int error(int code, const char *fmt, ...);  // records the text for GRBgeterrorm
 Env *env_new();                             // an unstarted env with every parameter at its default
 Env *env_copy(Env *src);                    // a new env with src's parameter values
 void env_release(Env *env);                 // drops a reference
-int geti(Env *env, const char *name);       // parameter values (name as in params.tsv)
+int geti(Env *env, const char *name);       // parameter values (name as in env.cpp's table)
 double getd(Env *env, const char *name);
 std::string gets(Env *env, const char *name);
 void env_log(Env *env, const std::string &line);   // one log line: console and LogFile, per OutputFlag
