@@ -157,9 +157,9 @@ namespace Gurobi
       // result is an empty wrapper whose continuation holds all 50.
       if (newExpr.coeffs.Count >= 50)
       {
-        GRBLinExpr mustangFixer = new GRBLinExpr();
-        mustangFixer.continuation = newExpr;
-        newExpr = mustangFixer;
+        GRBLinExpr wrapper = new GRBLinExpr();
+        wrapper.continuation = newExpr;
+        newExpr = wrapper;
       }
 
       return newExpr;
@@ -183,9 +183,9 @@ namespace Gurobi
       newExpr.MultAdd(1.0, expr2);
       if (newExpr.coeffs.Count >= 50)
       {
-        GRBLinExpr mustangFixer = new GRBLinExpr();
-        mustangFixer.continuation = newExpr;
-        newExpr = mustangFixer;
+        GRBLinExpr wrapper = new GRBLinExpr();
+        wrapper.continuation = newExpr;
+        newExpr = wrapper;
       }
 
       return newExpr;
@@ -200,9 +200,9 @@ namespace Gurobi
       newExpr.MultAdd(-1.0, expr2);
       if (newExpr.coeffs.Count >= 50)
       {
-        GRBLinExpr mustangFixer = new GRBLinExpr();
-        mustangFixer.continuation = newExpr;
-        newExpr = mustangFixer;
+        GRBLinExpr wrapper = new GRBLinExpr();
+        wrapper.continuation = newExpr;
+        newExpr = wrapper;
       }
 
       return newExpr;

@@ -612,12 +612,12 @@ namespace Gurobi
                 return new GRBConstr[0];
             }
 
-            double[] adummy = new double[cnt];
+            double[] zeros = new double[cnt];
             for (int j = 0; j < cnt; j++)
             {
-                adummy[j] = 0.0;
+                zeros[j] = 0.0;
             }
-            return AddConstrs(null, null, adummy, null);
+            return AddConstrs(null, null, zeros, null);
         }
 
         /// <summary>
