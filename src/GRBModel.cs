@@ -2515,7 +2515,7 @@ namespace Gurobi
             {
                 // Passes a null function and a zero pointer, with the same mask value as the
                 // default of the wheres field.
-                GurobiDLL.GRBsetcallbackfuncadv(cmodel, null, IntPtr.Zero, (uint)GRB.Callback.ALL_BIT);
+                GurobiDLL.GRBsetcallbackfuncadv(cmodel, null, IntPtr.Zero, GRB.Callback.ALL_BIT);
             }
             if (error != 0)
             {
